@@ -609,7 +609,7 @@ namespace HlasovaniSVJ
                     odpoved = Odpoved.Nepritomen;
 
                 if (kontrolniCislice)
-                    if (!Barcode.CheckCheckSum(s, true))
+                    if (!BarCode.CheckCheckSum(s, true))
                     {
                         this.lbResult.Text = "Chybná kontrolní číslice";
                         SoundManager.PlayError();

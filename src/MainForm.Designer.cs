@@ -56,6 +56,9 @@ namespace HlasovaniSVJ
             this.hlasovacíKartičkyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.hlasovacíLístkyProJednotlivéOtázkyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.hlasovacíLístkyProJednotlivéOtázkyAOdpovědiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
+            this.sestavaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.náhledToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.oProgramuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.nápovědaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.manuálNaInternetuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -306,7 +309,10 @@ namespace HlasovaniSVJ
             this.toolStripSeparator3,
             this.hlasovacíKartičkyToolStripMenuItem,
             this.hlasovacíLístkyProJednotlivéOtázkyToolStripMenuItem,
-            this.hlasovacíLístkyProJednotlivéOtázkyAOdpovědiToolStripMenuItem});
+            this.hlasovacíLístkyProJednotlivéOtázkyAOdpovědiToolStripMenuItem,
+            this.toolStripSeparator8,
+            this.sestavaToolStripMenuItem,
+            this.náhledToolStripMenuItem});
             this.výsledkyToolStripMenuItem.Name = "výsledkyToolStripMenuItem";
             this.výsledkyToolStripMenuItem.Size = new System.Drawing.Size(58, 20);
             this.výsledkyToolStripMenuItem.Text = "Sestavy";
@@ -387,6 +393,25 @@ namespace HlasovaniSVJ
             this.hlasovacíLístkyProJednotlivéOtázkyAOdpovědiToolStripMenuItem.Size = new System.Drawing.Size(330, 22);
             this.hlasovacíLístkyProJednotlivéOtázkyAOdpovědiToolStripMenuItem.Text = "Hlasovací lístky pro jednotlivé otázky a odpovědi";
             this.hlasovacíLístkyProJednotlivéOtázkyAOdpovědiToolStripMenuItem.Click += new System.EventHandler(this.hlasovacíLístkyProJednotlivéOtázkyAOdpovědiToolStripMenuItem_Click);
+            // 
+            // toolStripSeparator8
+            // 
+            this.toolStripSeparator8.Name = "toolStripSeparator8";
+            this.toolStripSeparator8.Size = new System.Drawing.Size(327, 6);
+            // 
+            // sestavaToolStripMenuItem
+            // 
+            this.sestavaToolStripMenuItem.Name = "sestavaToolStripMenuItem";
+            this.sestavaToolStripMenuItem.Size = new System.Drawing.Size(330, 22);
+            this.sestavaToolStripMenuItem.Text = "Protokol o hlasování - tisk...";
+            this.sestavaToolStripMenuItem.Click += new System.EventHandler(this.sestavaToolStripMenuItem_Click);
+            // 
+            // náhledToolStripMenuItem
+            // 
+            this.náhledToolStripMenuItem.Name = "náhledToolStripMenuItem";
+            this.náhledToolStripMenuItem.Size = new System.Drawing.Size(330, 22);
+            this.náhledToolStripMenuItem.Text = "Protokol o hlasování - náhled";
+            this.náhledToolStripMenuItem.Click += new System.EventHandler(this.náhledToolStripMenuItem_Click);
             // 
             // oProgramuToolStripMenuItem
             // 
@@ -568,5 +593,8 @@ namespace HlasovaniSVJ
         private System.Windows.Forms.ToolStripMenuItem prezenčníListinaRozšířenáToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem prezenčníListinaToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem oSlužběToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator8;
+        private System.Windows.Forms.ToolStripMenuItem sestavaToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem náhledToolStripMenuItem;
     }
 }

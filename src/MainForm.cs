@@ -902,7 +902,7 @@ namespace HlasovaniSVJ
         }
 
         /// <summary>
-        /// Resets the chosen questions. Each owner gets Ano if present and Zdrzel if absent.
+        /// Resets the chosen questions. Each owner gets Pro if present and ZdrzelSe if absent.
         /// </summary>
         private void zrušeníHlasůToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -934,7 +934,7 @@ namespace HlasovaniSVJ
                     otazka.Odpovedi.Clear();
                     foreach (Vlastnik v in Data.Vlastnici)
                     {
-                        otazka.Odpovedi.Add(v, v.Ucast ? Odpoved.Ano : Odpoved.Zdrzel);
+                        otazka.Odpovedi.Add(v, v.Ucast ? Odpoved.Pro : Odpoved.ZdrzelSe);
                     }
                 }
             }

@@ -1,4 +1,3 @@
-using HlasovaniSVJ.Data;
 using System;
 using System.Windows.Forms;
 using System.Xml;

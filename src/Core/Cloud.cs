@@ -13,7 +13,8 @@ namespace HlasovaniSVJ.Core
     /// </summary>
     class Cloud
     {
-        private const string BASE_URL = "https://www.hlasovani-cloud.example/service/hlas/?cmd=";
+        // Adresa služby; proměnná prostředí HLASOVANI_CLOUD_URL ji může přesměrovat jinam.
+        internal static readonly string BASE_URL = Environment.GetEnvironmentVariable("HLASOVANI_CLOUD_URL") ?? "https://www.hlasovani-cloud.example/service/hlas/?cmd=";
         private const string SAVE_URL = "save";
         private const string LIST_URL = "list";
         private const string LOAD_URL = "load";
@@ -58,9 +59,9 @@ namespace HlasovaniSVJ.Core
                         var hlas = new JObject();
                         hlas.Add("vlastnik", v.Cislo);
                         // Every owner gets an entry for every question; an owner with no recorded
-                        // answer is sent as Zadnyhlas, so the server always sees a full
+                        // answer is sent as Neurceno, so the server always sees a full
                         // owner-by-question grid.
-                        Odpoved odpoved = o.Odpovedi.ContainsKey(v) ? o.Odpovedi[v] : Odpoved.Zadnyhlas;
+                        Odpoved odpoved = o.Odpovedi.ContainsKey(v) ? o.Odpovedi[v] : Odpoved.Neurceno;
                         hlas.Add("odpoved", odpoved.ToString());
                         hlasy.Add(hlas);
                     }

@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace HlasovaniSVJ
+{
+    // SKELETON: to be replaced
+    class AboutForm : Form
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace HlasovaniSVJ
+{
+    // SKELETON: to be replaced
+    class HlasovaniBarcodePanel : UserControl, ICloseablePanel
+    {
+        public HlasovaniBarcodePanel() { }
+        public void Close() { }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace HlasovaniSVJ
+{
+    // SKELETON: to be replaced
+    class LoadTemplateForm : Form
+    {
+        public bool VlastniciSvj { get { return true; } }
+        public bool OtazkySvj { get { return true; } }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace HlasovaniSVJ
+{
+    // SKELETON: to be replaced
+    class NapovedaPanel : UserControl
+    {
+        public NapovedaPanel() { }
+
+    }
+}

@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace HlasovaniSVJ
+{
+    // SKELETON: to be replaced
+    class PocetOtazekForm : Form
+    {
+        public int Pocet { get; set; }
+    }
+}

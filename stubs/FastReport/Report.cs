@@ -1,0 +1,7 @@
+namespace FastReport
+{
+    // SKELETON: to be replaced
+    public class Report
+    {
+    }
+}
