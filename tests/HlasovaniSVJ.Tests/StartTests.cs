@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using HlasovaniSVJ.Core;
 using Xunit;
@@ -7,6 +8,25 @@ namespace HlasovaniSVJ.Tests
 {
     public class StartTests
     {
+        static Control Obsah(MainForm form)
+        {
+            return Assert.Single(Ui.Pole<ToolStripContainer>(form, "toolStripContainer").ContentPanel.Controls.Cast<Control>());
+        }
+
+        /// <summary>
+        /// A meeting with two owners, a question and answers.
+        /// </summary>
+        static void Schuze()
+        {
+            Data.NazevSvj = "SVJ Lipová 12";
+            Data.Datum = "14. 12. 2026";
+            Data.RandomCode = 42;
+            var v = Ui.Vlastnici((1, "Novák", "3/5", true), (2, "Svobodová", "2/5", false));
+            var o = Ui.Otazka("Oprava střechy", TypOtazky.Potreba75Vsech);
+            o.Odpovedi[v[0]] = Odpoved.Pro;
+            o.Odpovedi[v[1]] = Odpoved.Nepritomen;
+        }
+
         [Fact]
         public void OknoSeOtevreSNapovedouAVerziVTitulku()
         {
@@ -14,8 +34,89 @@ namespace HlasovaniSVJ.Tests
             try
             {
                 Assert.Equal("Hlasování SVJ " + VersionChecker.GetVersion(), form.Text);
-                var obsah = Ui.Pole<ToolStripContainer>(form, "toolStripContainer").ContentPanel.Controls;
-                Assert.IsType<NapovedaPanel>(Assert.Single(obsah));
+                Assert.IsType<NapovedaPanel>(Obsah(form));
+            }
+            finally
+            {
+                Ui.Zavri(form);
+            }
+        }
+
+        [Fact]
+        public void UlozenaSchuzeSeOtevreZnovuCelaIJakoArgument()
+        {
+            var soubor = Path.Combine(Path.GetTempPath(), "schuze-" + Path.GetRandomFileName() + ".hlas");
+            var form = Ui.HlavniOkno();
+            try
+            {
+                Schuze();
+                Ui.NastavPole(form, "fileName", soubor);
+                Assert.True((bool)Ui.Volej(form, "Save"));
+                Assert.False(Data.dirty);
+            }
+            finally
+            {
+                Ui.Zavri(form);
+            }
+
+            form = Ui.HlavniOkno(soubor);
+            try
+            {
+                Assert.Equal("SVJ Lipová 12", Data.NazevSvj);
+                Assert.Equal("14. 12. 2026", Data.Datum);
+                Assert.Equal(42, Data.RandomCode);
+                Assert.Equal(new[] { "1 Novák 3/5 True", "2 Svobodová 2/5 False" },
+                    Data.Vlastnici.Select(v => string.Format("{0} {1} {2} {3}", v.Cislo, v.Jmeno, v.PodilString, v.Ucast)));
+                var o = Assert.Single(Data.Otazky);
+                Assert.Equal("Oprava střechy", o.Text);
+                Assert.Equal(TypOtazky.Potreba75Vsech, o.Typ);
+                Assert.Equal(Odpoved.Pro, o.Odpovedi[Data.Vlastnici[0]]);
+                Assert.Equal(Odpoved.Nepritomen, o.Odpovedi[Data.Vlastnici[1]]);
+                Assert.IsType<OSchuziPanel>(Obsah(form));
+            }
+            finally
+            {
+                Ui.Zavri(form);
+                File.Delete(soubor);
+            }
+        }
+
+        [Fact]
+        public void DvaVlastniciSeStejnymCislemSeNeulozi()
+        {
+            var soubor = Path.Combine(Path.GetTempPath(), "schuze-" + Path.GetRandomFileName() + ".hlas");
+            var form = Ui.HlavniOkno();
+            try
+            {
+                Schuze();
+                Ui.Vlastnici((2, "Dvořák", "1/5", true));
+                Ui.NastavPole(form, "fileName", soubor);
+                bool ulozeno = true;
+                var texty = Ui.Spust(() => ulozeno = (bool)Ui.Volej(form, "Save"), Ui.Odpoved(DialogResult.OK));
+                Assert.False(ulozeno);
+                Assert.Contains("stejné číslo 2", texty[0]);
+                Assert.False(File.Exists(soubor));
+                Assert.IsType<VlastniciPanel>(Obsah(form));
+            }
+            finally
+            {
+                Ui.Zavri(form);
+            }
+        }
+
+        [Fact]
+        public void NovySeZeptaNaUlozeniAZrusenimNicNezmeni()
+        {
+            var form = Ui.HlavniOkno();
+            try
+            {
+                Schuze();
+                Ui.Spust(() => Ui.Klik(form, "novýToolStripMenuItem_Click"), Ui.Odpoved(DialogResult.Cancel));
+                Assert.Equal(2, Data.Vlastnici.Count);
+                Ui.Spust(() => Ui.Klik(form, "novýToolStripMenuItem_Click"), Ui.Odpoved(DialogResult.No));
+                Assert.Empty(Data.Vlastnici);
+                Assert.Equal("", Data.NazevSvj);
+                Assert.IsType<OSchuziPanel>(Obsah(form));
             }
             finally
             {
