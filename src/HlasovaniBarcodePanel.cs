@@ -1,11 +1,113 @@
+using System;
+using System.Drawing;
 using System.Windows.Forms;
+using HlasovaniSVJ.Core;
 
 namespace HlasovaniSVJ
 {
-    // SKELETON: to be replaced
-    class HlasovaniBarcodePanel : UserControl, ICloseablePanel
+    /// <summary>
+    /// Hlasování čtením čárových kódů: každý načtený vlastník dostane u vybrané otázky vybranou
+    /// odpověď.
+    /// </summary>
+    partial class HlasovaniBarcodePanel : UserControl, ICloseablePanel
     {
-        public HlasovaniBarcodePanel() { }
-        public void Close() { }
+        SerialBarCodeReaderManager ctecky;
+
+        public HlasovaniBarcodePanel()
+        {
+            InitializeComponent();
+        }
+
+        private void HlasovaniBarcodePanel_Load(object sender, EventArgs e)
+        {
+            foreach (var otazka in Data.Otazky)
+            {
+                cbOtazka.Items.Add(otazka);
+            }
+            cbOtazka.SelectedIndex = 0;
+            ActiveControl = tbKod;
+            ctecky = CteniKodu.PripojCtecky(this, Zpracuj);
+        }
+
+        public void Close()
+        {
+            if (ctecky != null)
+            {
+                ctecky.Dispose();
+                ctecky = null;
+            }
+        }
+
+        private Otazka Otazka
+        {
+            get { return (Otazka)cbOtazka.SelectedItem; }
+        }
+
+        private Odpoved Odpoved
+        {
+            get
+            {
+                if (rbProti.Checked)
+                    return Odpoved.Proti;
+                if (rbZdrzelSe.Checked)
+                    return Odpoved.ZdrzelSe;
+                if (rbNepritomen.Checked)
+                    return Odpoved.Nepritomen;
+                return Odpoved.Pro;
+            }
+        }
+
+        private void cbOtazka_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Prepocitej();
+            tbKod.Focus();
+        }
+
+        /// <summary>
+        /// Po volbě myší se vrací kurzor do pole, aby čtečka psala tam.
+        /// </summary>
+        private void volba_CheckedChanged(object sender, EventArgs e)
+        {
+            tbKod.Focus();
+        }
+
+        /// <summary>
+        /// Čtečka jako klávesnice napíše kód a Enter.
+        /// </summary>
+        private void tbKod_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                e.SuppressKeyPress = true;
+                string kod = tbKod.Text;
+                tbKod.Text = "";
+                Zpracuj(kod);
+            }
+        }
+
+        private void Zpracuj(string kod)
+        {
+            string vysledek;
+            var vlastnik = CteniKodu.NajdiVlastnika(kod, cbKontrolniCislice.Checked, out vysledek);
+            if (vlastnik != null)
+            {
+                Otazka.Odpovedi[vlastnik] = Odpoved;
+                // Odpovědi jsou jen ve slovníku otázky, změnu je třeba ohlásit zvlášť.
+                Data.dirty = true;
+                vysledek += " – " + Otazka.OdpovediText[(int)Odpoved];
+            }
+            lbResult.Text = vysledek;
+            Prepocitej();
+        }
+
+        private void Prepocitej()
+        {
+            var souhrn = Otazka.Souhrn;
+            lbSouhrn.Text = String.Format("Pro: {0:0.0}%\r\nProti: {1:0.0}%\r\nZdržel se: {2:0.0}%\r\nPřítomno: {3:0.0}%",
+                souhrn.ProZeVsech.AsDecimal * 100, souhrn.ProtiZeVsech.AsDecimal * 100,
+                souhrn.ZdrzelZeVsech.AsDecimal * 100, souhrn.PritomnychZeVsech.AsDecimal * 100);
+            lbVysledek.Text = souhrn.Schvaleno ? "Schváleno" : "Neschváleno";
+            lbVysledek.BackColor = souhrn.Schvaleno ? Color.Chartreuse : Color.Red;
+        }
     }
 }

@@ -1,11 +1,81 @@
+using System;
+using System.Linq;
 using System.Windows.Forms;
+using HlasovaniSVJ.Core;
 
 namespace HlasovaniSVJ
 {
-    // SKELETON: to be replaced
-    class UcastBarcodePanel : UserControl, ICloseablePanel
+    /// <summary>
+    /// Zápis účasti čtením čárových kódů: načtený vlastník je přítomen.
+    /// </summary>
+    partial class UcastBarcodePanel : UserControl, ICloseablePanel
     {
-        public UcastBarcodePanel() { }
-        public void Close() { }
+        SerialBarCodeReaderManager ctecky;
+
+        public UcastBarcodePanel()
+        {
+            InitializeComponent();
+        }
+
+        private void UcastBarcodePanel_Load(object sender, EventArgs e)
+        {
+            Prepocitej();
+            ActiveControl = tbKod;
+            ctecky = CteniKodu.PripojCtecky(this, Zpracuj);
+        }
+
+        public void Close()
+        {
+            if (ctecky != null)
+            {
+                ctecky.Dispose();
+                ctecky = null;
+            }
+        }
+
+        /// <summary>
+        /// Po volbě myší se vrací kurzor do pole, aby čtečka psala tam.
+        /// </summary>
+        private void cbKontrolniCislice_CheckedChanged(object sender, EventArgs e)
+        {
+            tbKod.Focus();
+        }
+
+        /// <summary>
+        /// Čtečka jako klávesnice napíše kód a Enter.
+        /// </summary>
+        private void tbKod_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                e.SuppressKeyPress = true;
+                string kod = tbKod.Text;
+                tbKod.Text = "";
+                Zpracuj(kod);
+            }
+        }
+
+        private void Zpracuj(string kod)
+        {
+            string vysledek;
+            var vlastnik = CteniKodu.NajdiVlastnika(kod, cbKontrolniCislice.Checked, out vysledek);
+            if (vlastnik != null)
+            {
+                vlastnik.Ucast = true;
+            }
+            lbResult.Text = vysledek;
+            Prepocitej();
+        }
+
+        private void Prepocitej()
+        {
+            Zlomek pritomno = 0;
+            foreach (var vlastnik in Data.Vlastnici.Where(v => v.Ucast))
+            {
+                pritomno += vlastnik.Podil;
+            }
+            lbPritomno.Text = String.Format("Přítomno: {0:0.0}% ({1})", pritomno.AsDecimal * 100, pritomno);
+            lbPocet.Text = String.Format("Přítomných vlastníků: {0} z {1}", Data.Vlastnici.Count(v => v.Ucast), Data.Vlastnici.Count);
+        }
     }
 }
