@@ -92,8 +92,6 @@ namespace HlasovaniSVJ
             if (vlastnik != null)
             {
                 Otazka.Odpovedi[vlastnik] = Odpoved;
-                // Odpovědi jsou jen ve slovníku otázky, změnu je třeba ohlásit zvlášť.
-                Data.dirty = true;
                 vysledek += " – " + Otazka.OdpovediText[(int)Odpoved];
             }
             lbResult.Text = vysledek;

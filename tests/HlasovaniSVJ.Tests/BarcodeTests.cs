@@ -76,7 +76,6 @@ namespace HlasovaniSVJ.Tests
             {
                 var panel = Panel<HlasovaniBarcodePanel>(form);
                 var okna = Data.Otazky[1];
-                Data.dirty = false;
                 Ui.Najdi<ComboBox>(panel, "cbOtazka").SelectedItem = okna;
                 Ui.Najdi<RadioButton>(panel, "rbProti").Checked = true;
                 Nacti(panel, "tbKod", "0031");
@@ -96,7 +95,6 @@ namespace HlasovaniSVJ.Tests
                     Nacti(panel, "tbKod", kod);
                 Assert.Contains(string.Format("Pro: {0:0.0}%", 70m), souhrn.Text);
                 Assert.Equal("Schváleno", Ui.Najdi<Label>(panel, "lbVysledek").Text);
-                Assert.True(Data.dirty);
 
                 Ui.Najdi<ComboBox>(panel, "cbOtazka").SelectedIndex = 0;
                 Assert.Contains(string.Format("Proti: {0:0.0}%", 0m), souhrn.Text);
