@@ -2,8 +2,29 @@ using System.Windows.Forms;
 
 namespace HlasovaniSVJ
 {
-    // SKELETON: to be replaced
-    class AboutForm : Form
+    /// <summary>
+    /// Název, verze a stav licence; zadání registračního klíče a jeho ověření u služby.
+    /// </summary>
+    partial class AboutForm : Form
     {
+        public AboutForm()
+        {
+            InitializeComponent();
+            lbVerze.Text = "Verze " + VersionChecker.GetVersion();
+            tbKlic.Text = VersionChecker.LoadRegKey();
+            ZobrazLicenci();
+        }
+
+        private void ZobrazLicenci()
+        {
+            lbLicence.Text = VersionChecker.IsPro() ? "Registrovaná verze" : "Neregistrovaná verze";
+        }
+
+        private void btOverit_Click(object sender, System.EventArgs e)
+        {
+            VersionChecker.SaveRegKey(tbKlic.Text.Trim());
+            lbOdpoved.Text = VersionChecker.Check();
+            ZobrazLicenci();
+        }
     }
 }

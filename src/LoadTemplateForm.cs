@@ -2,10 +2,18 @@ using System.Windows.Forms;
 
 namespace HlasovaniSVJ
 {
-    // SKELETON: to be replaced
-    class LoadTemplateForm : Form
+    /// <summary>
+    /// Volba, co se ze vzoru převezme do nové schůze.
+    /// </summary>
+    partial class LoadTemplateForm : Form
     {
-        public bool VlastniciSvj { get { return true; } }
-        public bool OtazkySvj { get { return true; } }
+        public LoadTemplateForm()
+        {
+            InitializeComponent();
+        }
+
+        public bool VlastniciSvj { get { return cbVlastnici.Checked; } }
+
+        public bool OtazkySvj { get { return cbOtazky.Checked; } }
     }
 }

@@ -2,9 +2,20 @@ using System.Windows.Forms;
 
 namespace HlasovaniSVJ
 {
-    // SKELETON: to be replaced
-    class PocetOtazekForm : Form
+    /// <summary>
+    /// Dotaz na počet otázek pro sestavy s očíslovanými otázkami.
+    /// </summary>
+    partial class PocetOtazekForm : Form
     {
-        public int Pocet { get; set; }
+        public PocetOtazekForm()
+        {
+            InitializeComponent();
+        }
+
+        public int Pocet
+        {
+            get { return (int)nudPocet.Value; }
+            set { nudPocet.Value = value; }
+        }
     }
 }

@@ -1,12 +1,24 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using HlasovaniSVJ.Core;
 
 namespace HlasovaniSVJ
 {
-    // SKELETON: to be replaced
-    class VynulujOtazkuForm : Form
+    /// <summary>
+    /// Výběr otázek, jejichž hlasy se vynulují.
+    /// </summary>
+    partial class VynulujOtazkuForm : Form
     {
-        public List<Otazka> SelectedOtazky { get { return new List<Otazka>(); } }
+        public VynulujOtazkuForm()
+        {
+            InitializeComponent();
+            clbOtazky.Items.AddRange(Data.Otazky.ToArray());
+        }
+
+        public List<Otazka> SelectedOtazky
+        {
+            get { return clbOtazky.CheckedItems.Cast<Otazka>().ToList(); }
+        }
     }
 }
