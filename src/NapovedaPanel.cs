@@ -2,10 +2,11 @@ using System.Windows.Forms;
 
 namespace HlasovaniSVJ
 {
-    // SKELETON: to be replaced
-    class NapovedaPanel : UserControl
+    partial class NapovedaPanel : UserControl
     {
-        public NapovedaPanel() { }
-
+        public NapovedaPanel()
+        {
+            InitializeComponent();
+        }
     }
 }

@@ -1,11 +1,34 @@
+using System;
 using System.Windows.Forms;
+using HlasovaniSVJ.Core;
 
 namespace HlasovaniSVJ
 {
-    // SKELETON: to be replaced
-    class OSchuziPanel : UserControl
+    partial class OSchuziPanel : UserControl
     {
-        public OSchuziPanel() { }
+        public OSchuziPanel()
+        {
+            InitializeComponent();
 
+            // Kód schůze se losuje jen jednou, dokud žádný není; pak se ukládá se schůzí.
+            if (Data.RandomCode == 0)
+            {
+                Data.RandomCode = new Random().Next(1, 10000);
+            }
+
+            tbNazevSvj.Text = Data.NazevSvj;
+            tbDatum.Text = Data.Datum;
+            lbKod.Text = Data.RandomCode.ToString("0000");
+        }
+
+        private void tbNazevSvj_TextChanged(object sender, EventArgs e)
+        {
+            Data.NazevSvj = tbNazevSvj.Text;
+        }
+
+        private void tbDatum_TextChanged(object sender, EventArgs e)
+        {
+            Data.Datum = tbDatum.Text;
+        }
     }
 }

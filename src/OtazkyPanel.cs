@@ -1,11 +1,52 @@
+using System;
 using System.Windows.Forms;
+using HlasovaniSVJ.Core;
 
 namespace HlasovaniSVJ
 {
-    // SKELETON: to be replaced
-    class OtazkyPanel : UserControl
+    partial class OtazkyPanel : UserControl
     {
-        public OtazkyPanel() { }
+        public OtazkyPanel()
+        {
+            InitializeComponent();
 
+            Typ.Items.AddRange(Otazka.TypyOtazekText);
+            // Mřížka upravuje přímo objekty v Data.Otazky.
+            dataGridView1.AutoGenerateColumns = false;
+            bindingSource1.DataSource = Data.Otazky;
+            dataGridView1.DataSource = bindingSource1;
+        }
+
+        private void btPridat_Click(object sender, EventArgs e)
+        {
+            var otazka = new Otazka
+            {
+                Text = "Nová otázka",
+                Typ = TypOtazky.PotrebaViceNez50Pritomnych
+            };
+            bindingSource1.Add(otazka);
+            bindingSource1.Position = bindingSource1.IndexOf(otazka);
+        }
+
+        private void btSmazat_Click(object sender, EventArgs e)
+        {
+            if (bindingSource1.Current == null)
+            {
+                return;
+            }
+            bindingSource1.RemoveCurrent();
+            Data.dirty = true;
+        }
+
+        /// <summary>
+        /// Volba v rozbalovacím seznamu typu se zapíše hned, ne až po opuštění buňky.
+        /// </summary>
+        private void dataGridView1_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        {
+            if (dataGridView1.IsCurrentCellDirty && dataGridView1.CurrentCell.OwningColumn == Typ)
+            {
+                dataGridView1.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            }
+        }
     }
 }

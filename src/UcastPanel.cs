@@ -1,10 +1,49 @@
+using System;
 using System.Windows.Forms;
+using HlasovaniSVJ.Core;
 
 namespace HlasovaniSVJ
 {
-    // SKELETON: to be replaced
-    class UcastPanel : UserControl
+    partial class UcastPanel : UserControl
     {
-        public UcastPanel(IMainForm mainForm) { }
+        IMainForm mainForm;
+
+        public UcastPanel(IMainForm mainForm)
+        {
+            this.mainForm = mainForm;
+
+            InitializeComponent();
+
+            dataGridView1.AutoGenerateColumns = false;
+            bindingSource1.DataSource = Data.Vlastnici;
+            dataGridView1.DataSource = bindingSource1;
+            UpdateStatus();
+        }
+
+        private void UpdateStatus()
+        {
+            Zlomek pritomno = 0;
+            foreach (var v in Data.Vlastnici)
+            {
+                if (v.Ucast)
+                {
+                    pritomno += v.Podil;
+                }
+            }
+            mainForm.SetStatusText(string.Format("Přítomno: {0:0.0} % (podíl {1})", pritomno.AsDecimal * 100, pritomno));
+        }
+
+        /// <summary>
+        /// Zaškrtnutí se zapíše hned, ne až po opuštění buňky.
+        /// </summary>
+        private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            dataGridView1.EndEdit();
+        }
+
+        private void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            UpdateStatus();
+        }
     }
 }
