@@ -225,5 +225,92 @@ namespace HlasovaniSVJ.Tests
                 Ui.Zavri(form);
             }
         }
+
+        [Fact]
+        public void ZlomekKratiPocitaAPorovnava()
+        {
+            Assert.Equal("3/4", new Zlomek("6/8").AsString);
+            Assert.True(new Zlomek(2, 4) == new Zlomek(1, 2));
+            Assert.True(new Zlomek(5, 0) == 0);
+            Assert.True(new Zlomek(1, 6) + new Zlomek(1, 4) == new Zlomek(5, 12));
+            Assert.True(new Zlomek(3, 4) - new Zlomek(1, 4) == new Zlomek(1, 2));
+            Assert.True(new Zlomek(1, 6) - new Zlomek(1, 4) == new Zlomek(-1, 12));
+            Assert.True(new Zlomek(2, 3) * new Zlomek(3, 4) == new Zlomek(1, 2));
+            Assert.True(new Zlomek(1, 2) / new Zlomek(3, 4) == new Zlomek(2, 3));
+            Assert.True(new Zlomek(1, 2) / 0 == 0);
+            // Denominators above int.MaxValue: plain cross-multiplication would overflow long.
+            Assert.True(new Zlomek(1, 3000000000) + new Zlomek(1, 6000000000) == new Zlomek(1, 2000000000));
+            Assert.True(new Zlomek(2, 3) > new Zlomek(1, 2) && new Zlomek(1, 3) < new Zlomek(1, 2));
+            Assert.True(new Zlomek(1, 2) >= new Zlomek(2, 4) && new Zlomek(1, 2) <= new Zlomek(2, 4));
+            Assert.False(new Zlomek(1, 2) > new Zlomek(1, 2));
+            Assert.True(new Zlomek(1, 2) != new Zlomek(1, 3));
+        }
+
+        /// <summary>
+        /// Owners A 1/2, B 1/4, C 1/4; answers given as ? P(ro) X (proti) Z(držel se) N(epřítomen).
+        /// </summary>
+        [Theory]
+        [InlineData(nameof(TypOtazky.PotrebaViceNez50Pritomnych), "PXN", true)]
+        [InlineData(nameof(TypOtazky.PotrebaViceNez50Pritomnych), "XPP", false)]
+        [InlineData(nameof(TypOtazky.PotrebaViceNez50Vsech), "PPN", true)]
+        [InlineData(nameof(TypOtazky.PotrebaViceNez50Vsech), "PXN", false)]
+        [InlineData(nameof(TypOtazky.Potreba75Pritomnych), "PPX", true)]
+        [InlineData(nameof(TypOtazky.Potreba75Pritomnych), "PXN", false)]
+        [InlineData(nameof(TypOtazky.Potreba75Vsech), "PNP", true)]
+        [InlineData(nameof(TypOtazky.Potreba75Vsech), "PZN", false)]
+        [InlineData(nameof(TypOtazky.Potreba100Vsech), "PPP", true)]
+        [InlineData(nameof(TypOtazky.Potreba100Vsech), "PPZ", false)]
+        // Quorum: all present vote Pro, but the present share is only 1/2 (undetermined is not present).
+        [InlineData(nameof(TypOtazky.PotrebaViceNez50Pritomnych), "?PP", false)]
+        [InlineData(nameof(TypOtazky.PotrebaViceNez50Pritomnych), "NPP", false)]
+        public void SouhrnSchvaliPodlePravidlaAKvora(string typ, string odpovedi, bool schvaleno)
+        {
+            Ui.PrazdnaData();
+            var vlastnici = Ui.Vlastnici((1, "A", "1/2", true), (2, "B", "1/4", true), (3, "C", "1/4", true));
+            var otazka = Ui.Otazka("Otázka", (TypOtazky)Enum.Parse(typeof(TypOtazky), typ));
+            for (int i = 0; i < 3; i++)
+            {
+                if (odpovedi[i] != '?')
+                    otazka.Odpovedi[vlastnici[i]] = (Odpoved)"?PXZN".IndexOf(odpovedi[i]);
+            }
+            Assert.Equal(schvaleno, otazka.GenSouhrn().Schvaleno);
+        }
+
+        const string Schuze = @"<hlasovani>
+  <o-schuzi nazev-svj=""SVJ Test"" datum=""1. 2. 2025"" kod-schuze=""0042"" />
+  <vlastnici>
+    <vlastnik id=""v1"" jmeno=""A"" podil=""1/2"" ucast=""true"" />
+    <vlastnik id=""v2"" jmeno=""B"" podil=""1/2"" ucast=""false"" />
+  </vlastnici>
+  <otazky>
+    <otazka text=""Rozpočet"" typ=""Potreba75Vsech""><hlasy><hlas vlastnik=""v1"" odpoved=""Pro"" /></hlasy></otazka>
+  </otazky>
+</hlasovani>";
+
+        [Theory]
+        [InlineData(true, true, true)]
+        [InlineData(false, true, false)]
+        [InlineData(true, false, false)]
+        public void LoadNacteJenZvoleneCasti(bool vlastnici, bool otazky, bool datum)
+        {
+            Ui.PrazdnaData();
+            Ui.Vlastnici((9, "Starý", "1", true));
+            Data.Datum = "staré";
+            using (var reader = XmlReader.Create(new StringReader(Schuze)))
+                Data.Load(reader, vlastnici, otazky, datum);
+
+            Assert.Equal("SVJ Test", Data.NazevSvj);
+            Assert.Equal(42, Data.RandomCode);
+            Assert.Equal(datum ? "1. 2. 2025" : "", Data.Datum);
+            Assert.Equal(vlastnici ? new[] { "A", "B" } : new string[0], Data.Vlastnici.Select(v => v.Jmeno));
+            Assert.Equal(otazky ? 1 : 0, Data.Otazky.Count);
+            if (otazky)
+            {
+                Assert.Equal(TypOtazky.Potreba75Vsech, Data.Otazky[0].Typ);
+                // Answers find their owners only when the owners were loaded too.
+                Assert.Equal(vlastnici ? new[] { Odpoved.Pro } : new Odpoved[0], Data.Otazky[0].Odpovedi.Values.ToArray());
+            }
+            Assert.False(Data.dirty);
+        }
     }
 }
