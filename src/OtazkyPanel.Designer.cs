@@ -44,7 +44,6 @@ namespace HlasovaniSVJ
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.Size = new System.Drawing.Size(544, 474);
             this.dataGridView1.TabIndex = 0;
-            this.dataGridView1.CurrentCellDirtyStateChanged += new System.EventHandler(this.dataGridView1_CurrentCellDirtyStateChanged);
             // 
             // TextOtazky
             // 

@@ -38,15 +38,5 @@ namespace HlasovaniSVJ
             Data.dirty = true;
         }
 
-        /// <summary>
-        /// Volba v rozbalovacím seznamu typu se zapíše hned, ne až po opuštění buňky.
-        /// </summary>
-        private void dataGridView1_CurrentCellDirtyStateChanged(object sender, EventArgs e)
-        {
-            if (dataGridView1.IsCurrentCellDirty && dataGridView1.CurrentCell.OwningColumn == Typ)
-            {
-                dataGridView1.CommitEdit(DataGridViewDataErrorContexts.Commit);
-            }
-        }
     }
 }
