@@ -10,7 +10,7 @@ namespace HlasovaniSVJ
         {
             InitializeComponent();
 
-            // Kód schůze se losuje jen jednou, dokud žádný není; pak se ukládá se schůzí.
+            // The meeting code is drawn only while there is none; it is then saved with the meeting.
             if (Data.RandomCode == 0)
             {
                 Data.RandomCode = new Random().Next(1, 10000);

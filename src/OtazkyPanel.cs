@@ -11,7 +11,7 @@ namespace HlasovaniSVJ
             InitializeComponent();
 
             Typ.Items.AddRange(Otazka.TypyOtazekText);
-            // Mřížka upravuje přímo objekty v Data.Otazky.
+            // The grid edits the very objects in Data.Otazky.
             dataGridView1.AutoGenerateColumns = false;
             bindingSource1.DataSource = Data.Otazky;
             dataGridView1.DataSource = bindingSource1;
@@ -37,6 +37,5 @@ namespace HlasovaniSVJ
             bindingSource1.RemoveCurrent();
             Data.dirty = true;
         }
-
     }
 }

@@ -34,7 +34,8 @@ namespace HlasovaniSVJ
         }
 
         /// <summary>
-        /// Zaškrtnutí se zapíše hned, ne až po opuštění buňky.
+        /// Commits a tick at once, so the status follows it. Mono raises no dirty-state event for a
+        /// check box cell, so this is done on the click.
         /// </summary>
         private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {

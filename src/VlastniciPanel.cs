@@ -15,7 +15,7 @@ namespace HlasovaniSVJ
 
             InitializeComponent();
 
-            // Mřížka upravuje přímo objekty v Data.Vlastnici.
+            // The grid edits the very objects in Data.Vlastnici.
             dataGridView1.AutoGenerateColumns = false;
             bindingSource1.DataSource = Data.Vlastnici;
             dataGridView1.DataSource = bindingSource1;
@@ -53,7 +53,7 @@ namespace HlasovaniSVJ
                 return;
             }
             bindingSource1.Remove(vlastnik);
-            // Odpovědi smazaného vlastníka by se jinak uložily pod jeho číslem.
+            // Otherwise the deleted owner's answers would still be saved under its number.
             foreach (var otazka in Data.Otazky)
             {
                 otazka.Odpovedi.Remove(vlastnik);
@@ -85,7 +85,7 @@ namespace HlasovaniSVJ
             bool platny;
             try
             {
-                // Nulový jmenovatel by vynuloval součet podílů.
+                // A zero denominator would turn the sum of shares into 0.
                 platny = new Zlomek(e.FormattedValue.ToString()).Jmenovatel != 0;
             }
             catch
@@ -96,7 +96,7 @@ namespace HlasovaniSVJ
             if (!platny)
             {
                 MessageBox.Show(string.Format("Podíl \"{0}\" není platný. Zadejte celé číslo nebo zlomek, např. 3 nebo 1/25.", e.FormattedValue), "Chyba", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                // Původní podíl zůstane; buňka zůstane v úpravách s původní hodnotou.
+                // The old share stays; the cell shows it again.
                 e.Cancel = true;
                 dataGridView1.CancelEdit();
             }

@@ -58,13 +58,14 @@ namespace HlasovaniSVJ.Tests
             return panel;
         }
 
-        static void ZadejOtazku(MainForm form, string text, string typ)
+        static OtazkyPanel ZadejOtazku(MainForm form, string text, string typ)
         {
             var panel = Panel<OtazkyPanel>(form, "otázkyToolStripMenuItem_Click");
             var grid = Ui.Najdi<DataGridView>(panel, "dataGridView1");
             Ui.Stiskni(panel, "Přidat");
             Assert.True(Zadej(grid, grid.Rows.Count - 1, "TextOtazky", text));
             Assert.True(Zadej(grid, grid.Rows.Count - 1, "Typ", typ));
+            return panel;
         }
 
         /// <summary>
@@ -155,15 +156,20 @@ namespace HlasovaniSVJ.Tests
         }
 
         [Fact]
-        public void OtazkaSePridaSTextemAPravidlem()
+        public void OtazkaSePridaSTextemAPravidlemASmaze()
         {
             var form = Ui.HlavniOkno();
             try
             {
-                ZadejOtazku(form, "Oprava střechy", ">=75% všech");
+                var panel = ZadejOtazku(form, "Oprava střechy", ">=75% všech");
                 var otazka = Assert.Single(Data.Otazky);
                 Assert.Equal("Oprava střechy", otazka.Text);
                 Assert.Equal(TypOtazky.Potreba75Vsech, otazka.Typ);
+
+                Data.dirty = false;
+                Ui.Stiskni(panel, "Smazat");
+                Assert.Empty(Data.Otazky);
+                Assert.True(Data.dirty);
             }
             finally
             {
