@@ -34,8 +34,8 @@ namespace HlasovaniSVJ
             // nudPocet
             // 
             this.nudPocet.Location = new System.Drawing.Point(110, 14);
-            this.nudPocet.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
-            this.nudPocet.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.nudPocet.Maximum = new decimal(new int[] { 2147483647, 0, 0, 0 });
+            this.nudPocet.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
             this.nudPocet.Name = "nudPocet";
             this.nudPocet.Size = new System.Drawing.Size(102, 20);
             this.nudPocet.TabIndex = 0;
