@@ -21,12 +21,6 @@ namespace HlasovaniSVJ.Tests
             return form;
         }
 
-        static T Panel<T>(MainForm form) where T : Control
-        {
-            var obsah = Ui.Pole<ToolStripContainer>(form, "toolStripContainer").ContentPanel.Controls;
-            return Assert.IsType<T>(Assert.Single(obsah));
-        }
-
         /// <summary>
         /// Kód napsaný do pole a Enter, jak je píše čtečka jako klávesnice.
         /// </summary>
@@ -50,7 +44,7 @@ namespace HlasovaniSVJ.Tests
             var form = Okno("účastToolStripMenuItem1_Click");
             try
             {
-                var panel = Panel<UcastBarcodePanel>(form);
+                var panel = Ui.Panel<UcastBarcodePanel>(form);
                 Assert.Equal("[0031] Dvořáková", Nacti(panel, "tbKod", "0031"));
                 // Čtečka s českou klávesnicí píše "é+ěš" místo "0123".
                 Assert.Equal("[0123] Svobodová", Nacti(panel, "tbKod", "é+ěš"));
@@ -74,7 +68,7 @@ namespace HlasovaniSVJ.Tests
             var form = Okno("hlasováníToolStripMenuItem_Click");
             try
             {
-                var panel = Panel<HlasovaniBarcodePanel>(form);
+                var panel = Ui.Panel<HlasovaniBarcodePanel>(form);
                 var okna = Data.Otazky[1];
                 Ui.Najdi<ComboBox>(panel, "cbOtazka").SelectedItem = okna;
                 Ui.Najdi<RadioButton>(panel, "rbProti").Checked = true;
@@ -117,7 +111,7 @@ namespace HlasovaniSVJ.Tests
                 var texty = Ui.Spust(() => Ui.Klik(form, "účastToolStripMenuItem1_Click"),
                     Ui.Odpoved(DialogResult.OK), Ui.Odpoved(DialogResult.OK));
                 Assert.Contains("/neexistujici/port se nepodařilo připojit", texty[1]);
-                Nacti(Panel<UcastBarcodePanel>(form), "tbKod", "0031");
+                Nacti(Ui.Panel<UcastBarcodePanel>(form), "tbKod", "0031");
                 Assert.True(V(3).Ucast);
             }
             finally
@@ -133,7 +127,7 @@ namespace HlasovaniSVJ.Tests
             var form = Okno("hlasyToolStripMenuItem_Click");
             try
             {
-                var panel = Panel<HlasyPanel>(form);
+                var panel = Ui.Panel<HlasyPanel>(form);
                 Ui.Najdi<RadioButton>(panel, "rbProti").Checked = true;
                 Assert.Equal("[0123] Svobodová", Nacti(panel, "tbFastInput", "é+ěš"));
                 Assert.Equal("Chybná kontrolní číslice", Nacti(panel, "tbFastInput", "0124"));

@@ -16,8 +16,7 @@ namespace HlasovaniSVJ.Tests
         static T Panel<T>(MainForm form, string handler) where T : Control
         {
             Ui.Klik(form, handler);
-            var obsah = Ui.Pole<ToolStripContainer>(form, "toolStripContainer").ContentPanel.Controls;
-            return Assert.IsType<T>(Assert.Single(obsah));
+            return Ui.Panel<T>(form);
         }
 
         static string Status(MainForm form)

@@ -19,14 +19,9 @@ namespace HlasovaniSVJ.Tests
     /// </summary>
     public class ReportsTests
     {
-        static Control.ControlCollection Obsah(MainForm form)
-        {
-            return Ui.Pole<ToolStripContainer>(form, "toolStripContainer").ContentPanel.Controls;
-        }
-
         static string Text(MainForm form)
         {
-            var sestava = Assert.IsType<UCFastReport>(Assert.Single(Obsah(form)));
+            var sestava = Ui.Panel<UCFastReport>(form);
             return string.Join("\n", Ui.Pole<FastReport.Report>(sestava, "report").PreparedPages);
         }
 
@@ -107,9 +102,9 @@ namespace HlasovaniSVJ.Tests
                     Ui.Spust(() => Ui.Klik(form, handler), Ui.Odpoved(DialogResult.No));
                     Assert.Equal(jedenRadek, Radky(Text(form)));
 
-                    var pred = Obsah(form)[0];
+                    var pred = Ui.Obsah(form)[0];
                     Ui.Spust(() => Ui.Klik(form, handler), Ui.Odpoved(DialogResult.Cancel));
-                    Assert.Same(pred, Assert.Single(Obsah(form)));
+                    Assert.Same(pred, Assert.Single(Ui.Obsah(form)));
                 }
                 Assert.Contains("Zmocněnec", Text(form));
 
@@ -200,7 +195,7 @@ namespace HlasovaniSVJ.Tests
             var form = Ui.HlavniOkno();
             try
             {
-                var pred = Obsah(form)[0];
+                var pred = Ui.Obsah(form)[0];
                 foreach (var handler in new[] { "prezenčníListinaToolStripMenuItem_Click", "prezenčníListinaRozšířenáToolStripMenuItem_Click",
                     "formulářProZápisVýsledkůHlasováníToolStripMenuItem_Click", "toolStripMenuItem1_Click", "hlasovacíKartyToolStripMenuItem_Click",
                     "sestavaVýsledkůHlasováníToolStripMenuItem_Click", "hlasovacíKartičkyToolStripMenuItem_Click",
@@ -208,7 +203,7 @@ namespace HlasovaniSVJ.Tests
                 {
                     var texty = Ui.Spust(() => Ui.Klik(form, handler), Ui.Odpoved(DialogResult.OK));
                     Assert.Contains("Není zadán žádný vlastník.", texty[0]);
-                    Assert.Same(pred, Assert.Single(Obsah(form)));
+                    Assert.Same(pred, Assert.Single(Ui.Obsah(form)));
                 }
 
                 Ui.Vlastnici((1, "Novák", "1", true));
@@ -216,14 +211,14 @@ namespace HlasovaniSVJ.Tests
                 {
                     var texty = Ui.Spust(() => Ui.Klik(form, handler), Ui.Odpoved(DialogResult.OK));
                     Assert.Contains("Není zadána žádná otázka.", texty[0]);
-                    Assert.Same(pred, Assert.Single(Obsah(form)));
+                    Assert.Same(pred, Assert.Single(Ui.Obsah(form)));
                 }
 
                 foreach (var handler in new[] { "formulářProZápisVýsledkůHlasováníToolStripMenuItem_Click",
                     "hlasovacíLístkyProJednotlivéOtázkyToolStripMenuItem_Click", "hlasovacíLístkyProJednotlivéOtázkyAOdpovědiToolStripMenuItem_Click" })
                 {
                     Ui.Spust(() => Ui.Klik(form, handler), Ui.Odpoved(DialogResult.Cancel));
-                    Assert.DoesNotContain(Obsah(form).Cast<Control>(), c => c is UCFastReport);
+                    Assert.DoesNotContain(Ui.Obsah(form).Cast<Control>(), c => c is UCFastReport);
                 }
             }
             finally

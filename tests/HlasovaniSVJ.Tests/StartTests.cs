@@ -8,11 +8,6 @@ namespace HlasovaniSVJ.Tests
 {
     public class StartTests
     {
-        static Control Obsah(MainForm form)
-        {
-            return Assert.Single(Ui.Pole<ToolStripContainer>(form, "toolStripContainer").ContentPanel.Controls.Cast<Control>());
-        }
-
         /// <summary>
         /// A meeting with two owners, a question and answers.
         /// </summary>
@@ -34,7 +29,7 @@ namespace HlasovaniSVJ.Tests
             try
             {
                 Assert.Equal("Hlasování SVJ " + VersionChecker.GetVersion(), form.Text);
-                Assert.IsType<NapovedaPanel>(Obsah(form));
+                Ui.Panel<NapovedaPanel>(form);
             }
             finally
             {
@@ -72,7 +67,7 @@ namespace HlasovaniSVJ.Tests
                 Assert.Equal(TypOtazky.Potreba75Vsech, o.Typ);
                 Assert.Equal(Odpoved.Pro, o.Odpovedi[Data.Vlastnici[0]]);
                 Assert.Equal(Odpoved.Nepritomen, o.Odpovedi[Data.Vlastnici[1]]);
-                Assert.IsType<OSchuziPanel>(Obsah(form));
+                Ui.Panel<OSchuziPanel>(form);
             }
             finally
             {
@@ -96,7 +91,7 @@ namespace HlasovaniSVJ.Tests
                 Assert.False(ulozeno);
                 Assert.Contains("stejné číslo 2", texty[0]);
                 Assert.False(File.Exists(soubor));
-                Assert.IsType<VlastniciPanel>(Obsah(form));
+                Ui.Panel<VlastniciPanel>(form);
             }
             finally
             {
@@ -116,7 +111,7 @@ namespace HlasovaniSVJ.Tests
                 Ui.Spust(() => Ui.Klik(form, "novýToolStripMenuItem_Click"), Ui.Odpoved(DialogResult.No));
                 Assert.Empty(Data.Vlastnici);
                 Assert.Equal("", Data.NazevSvj);
-                Assert.IsType<OSchuziPanel>(Obsah(form));
+                Ui.Panel<OSchuziPanel>(form);
             }
             finally
             {

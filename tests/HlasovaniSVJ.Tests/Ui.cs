@@ -159,6 +159,22 @@ namespace HlasovaniSVJ.Tests
         }
 
         /// <summary>
+        /// What the main window shows in its content area.
+        /// </summary>
+        public static Control.ControlCollection Obsah(MainForm form)
+        {
+            return Pole<ToolStripContainer>(form, "toolStripContainer").ContentPanel.Controls;
+        }
+
+        /// <summary>
+        /// The one panel the main window shows, of the given type.
+        /// </summary>
+        public static T Panel<T>(MainForm form) where T : Control
+        {
+            return Assert.IsType<T>(Assert.Single(Obsah(form)));
+        }
+
+        /// <summary>
         /// Closes the main window without the save question.
         /// </summary>
         public static void Zavri(MainForm form)
