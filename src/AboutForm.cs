@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace HlasovaniSVJ
 {
     /// <summary>
-    /// Název, verze a stav licence; zadání registračního klíče a jeho ověření u služby.
+    /// Name, version, licence state; the registration key and its online check.
     /// </summary>
     partial class AboutForm : Form
     {

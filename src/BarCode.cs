@@ -3,12 +3,12 @@ using System.Text;
 namespace HlasovaniSVJ
 {
     /// <summary>
-    /// Čárové kódy vlastníků: číslo vlastníka, případně s kontrolní číslicí.
+    /// Owners' barcodes: the owner's number, possibly with a check digit.
     /// </summary>
     static class BarCode
     {
         /// <summary>
-        /// Čtečka nastavená pro českou klávesnici píše místo číslic 1234567890 znaky +ěščřžýáíé.
+        /// A reader set to a Czech keyboard types +ěščřžýáíé instead of the digits 1234567890.
         /// </summary>
         const string ceskeZnaky = "+ěščřžýáíé";
         const string cislice = "1234567890";
@@ -25,8 +25,8 @@ namespace HlasovaniSVJ
         }
 
         /// <summary>
-        /// Kontrolní číslice podle Interleaved 2 of 5: číslice zprava váhy 3, 1, 3, ..., doplněk
-        /// součtu do násobku 10. Kód bez kontrolní číslice se nekontroluje.
+        /// Interleaved 2 of 5 check digit: tops up the sum of the digits weighted 3, 1, 3, ... from
+        /// the right to a multiple of 10. A code without one passes.
         /// </summary>
         public static bool CheckCheckSum(string code, bool vcetneKontrolniCislice)
         {

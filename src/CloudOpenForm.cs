@@ -5,8 +5,8 @@ using HlasovaniSVJ.Core;
 namespace HlasovaniSVJ
 {
     /// <summary>
-    /// Seznam schůzí ve webovém úložišti. Otevřít vrací DialogResult.OK, Smazat DialogResult.Abort,
-    /// v obou případech s číslem vybrané schůze v SelectedID.
+    /// The meetings in the web storage. Otevřít returns DialogResult.OK, Smazat DialogResult.Abort,
+    /// both with the chosen meeting's number in SelectedID.
     /// </summary>
     partial class CloudOpenForm : Form
     {

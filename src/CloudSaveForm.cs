@@ -5,7 +5,7 @@ using HlasovaniSVJ.Core;
 namespace HlasovaniSVJ
 {
     /// <summary>
-    /// Uloží otevřenou schůzi do webového úložiště a ohlásí výsledek.
+    /// Saves the open meeting to web storage and reports the result.
     /// </summary>
     partial class CloudSaveForm : Form
     {

@@ -6,15 +6,15 @@ using HlasovaniSVJ.Core;
 namespace HlasovaniSVJ
 {
     /// <summary>
-    /// Společné čtení kódů vlastníků pro panely čtení čárových kódů: z pole pro zadání
-    /// (čtečka jako klávesnice) i ze sériových čteček.
+    /// Owner code reading shared by the barcode panels: from the input box (a reader acting
+    /// as a keyboard) and from serial readers.
     /// </summary>
     static class CteniKodu
     {
         /// <summary>
-        /// Najde vlastníka podle kódu stejně jako rychlé zadávání v HlasyPanel: číslo vlastníka
-        /// (1–3 číslice), za ním kontrolní číslice, je-li vcetneKontrolniCislice. Do vysledek dá
-        /// řádek pro zobrazení a zahraje zvuk; nenajde-li vlastníka, vrátí null.
+        /// Finds the owner by code as HlasyPanel's quick entry does: the owner's number (1–3
+        /// digits), then a check digit if vcetneKontrolniCislice. Puts the line to show into
+        /// vysledek and plays a sound; returns null when no owner is found.
         /// </summary>
         public static Vlastnik NajdiVlastnika(string kod, bool vcetneKontrolniCislice, out string vysledek)
         {
@@ -50,9 +50,9 @@ namespace HlasovaniSVJ
         }
 
         /// <summary>
-        /// Připojí sériové čtečky podle Settings.Port. Kódy z nich přicházejí ve vlákně portu,
-        /// proto se předávají do zpracuj ve vlákně panelu. Port, který nejde otevřít, ohlásí;
-        /// panel zůstává použitelný pro zadávání z klávesnice.
+        /// Connects the serial readers named in Settings.Port. Codes arrive on the port's thread
+        /// and are passed to zpracuj on the panel's thread. A port that won't open is reported;
+        /// the panel still takes keyboard entry.
         /// </summary>
         public static SerialBarCodeReaderManager PripojCtecky(Control panel, Action<string> zpracuj)
         {

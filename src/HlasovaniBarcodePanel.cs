@@ -6,8 +6,8 @@ using HlasovaniSVJ.Core;
 namespace HlasovaniSVJ
 {
     /// <summary>
-    /// Hlasování čtením čárových kódů: každý načtený vlastník dostane u vybrané otázky vybranou
-    /// odpověď.
+    /// Voting by reading barcodes: each owner read gets the chosen answer to the chosen
+    /// question.
     /// </summary>
     partial class HlasovaniBarcodePanel : UserControl, ICloseablePanel
     {
@@ -64,7 +64,7 @@ namespace HlasovaniSVJ
         }
 
         /// <summary>
-        /// Po volbě myší se vrací kurzor do pole, aby čtečka psala tam.
+        /// Refocuses the box after a click, so the reader types there.
         /// </summary>
         private void volba_CheckedChanged(object sender, EventArgs e)
         {
@@ -72,7 +72,7 @@ namespace HlasovaniSVJ
         }
 
         /// <summary>
-        /// Čtečka jako klávesnice napíše kód a Enter.
+        /// Keyboard readers type the code and Enter.
         /// </summary>
         private void tbKod_KeyDown(object sender, KeyEventArgs e)
         {

@@ -7,7 +7,7 @@ using HlasovaniSVJ.Core;
 namespace HlasovaniSVJ
 {
     /// <summary>
-    /// Stáhne vlastníky budovy z katastru nemovitostí a nahradí jimi seznam vlastníků schůze.
+    /// Replaces the meeting's owners with a building's owners downloaded from the cadastre.
     /// </summary>
     partial class KatastrImportForm : Form
     {
@@ -55,8 +55,8 @@ namespace HlasovaniSVJ
         }
 
         /// <summary>
-        /// Po jednotkách: jeden vlastník za jednotku (spoluvlastníci spojení "; ", podíl jednotky),
-        /// při seskupení jednotky týchž vlastníků sečtené v jednom. Jinak vlastníci budovy.
+        /// By units: one owner per unit (co-owners joined by "; ", the unit's share); when grouped,
+        /// the units of the same owners summed into one. Otherwise the building's owners.
         /// </summary>
         private static List<Vlastnik> Prevod(Katastr.Budova budova)
         {

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace HlasovaniSVJ
 {
     /// <summary>
-    /// Volba, co se ze vzoru převezme do nové schůze.
+    /// What a new meeting takes from the template.
     /// </summary>
     partial class LoadTemplateForm : Form
     {

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace HlasovaniSVJ
 {
     /// <summary>
-    /// Dotaz na počet otázek pro sestavy s očíslovanými otázkami.
+    /// Question count for the reports with numbered questions.
     /// </summary>
     partial class PocetOtazekForm : Form
     {

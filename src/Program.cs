@@ -6,7 +6,7 @@ namespace HlasovaniSVJ
     static class Program
     {
         /// <summary>
-        /// Hlavní vstupní bod aplikace. Jediný argument může být soubor .hlas k otevření.
+        /// Main entry point. A single argument may be a .hlas file to open.
         /// </summary>
         [STAThread]
         static void Main(string[] args)

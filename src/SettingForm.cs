@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace HlasovaniSVJ
 {
     /// <summary>
-    /// Nastavení programu. Hodnoty se do Settings zapíší jen po OK.
+    /// Program settings, written to Settings only on OK.
     /// </summary>
     partial class SettingForm : Form
     {
@@ -24,7 +24,7 @@ namespace HlasovaniSVJ
             }
             Settings.VlastnikBarCodeType = (BarCodeType)cbTypKodu.SelectedIndex;
             Settings.TouchMode = cbDotykovyRezim.Checked;
-            // Prázdný text znamená, že žádná sériová čtečka není.
+            // Empty text means there is no serial reader.
             Settings.Port = string.IsNullOrWhiteSpace(cbPort.Text) ? null : cbPort.Text.Trim();
         }
     }

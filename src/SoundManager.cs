@@ -3,7 +3,7 @@ using System.Media;
 namespace HlasovaniSVJ
 {
     /// <summary>
-    /// Zvuková odezva při zadávání hlasů a čtení čárových kódů.
+    /// Sound feedback for entering votes and reading barcodes.
     /// </summary>
     static class SoundManager
     {
@@ -18,7 +18,7 @@ namespace HlasovaniSVJ
         }
 
         /// <summary>
-        /// Krátký zvuk, např. při psaní filtru, který nic nenajde.
+        /// A short beep, e.g. when a typed filter finds nothing.
         /// </summary>
         public static void PlayErrorFast()
         {

@@ -6,8 +6,8 @@ using FastReport;
 namespace SimpleUcto.UC
 {
     /// <summary>
-    /// Sestava FastReport v náhledu: šablona .frx, k ní zdroje dat a parametry; RefreshReport
-    /// sestavu připraví a ukáže její stránky.
+    /// A FastReport preview: an .frx template, data sources and parameters; RefreshReport
+    /// prepares the report and shows its pages.
     /// </summary>
     public partial class UCFastReport : UserControl
     {

@@ -6,7 +6,7 @@ using HlasovaniSVJ.Core;
 namespace HlasovaniSVJ
 {
     /// <summary>
-    /// Zápis účasti čtením čárových kódů: načtený vlastník je přítomen.
+    /// Attendance by reading barcodes: an owner read is present.
     /// </summary>
     partial class UcastBarcodePanel : UserControl, ICloseablePanel
     {
@@ -34,7 +34,7 @@ namespace HlasovaniSVJ
         }
 
         /// <summary>
-        /// Po volbě myší se vrací kurzor do pole, aby čtečka psala tam.
+        /// Refocuses the box after a click, so the reader types there.
         /// </summary>
         private void cbKontrolniCislice_CheckedChanged(object sender, EventArgs e)
         {
@@ -42,7 +42,7 @@ namespace HlasovaniSVJ
         }
 
         /// <summary>
-        /// Čtečka jako klávesnice napíše kód a Enter.
+        /// Keyboard readers type the code and Enter.
         /// </summary>
         private void tbKod_KeyDown(object sender, KeyEventArgs e)
         {

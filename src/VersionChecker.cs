@@ -10,8 +10,8 @@ using Newtonsoft.Json.Linq;
 namespace HlasovaniSVJ
 {
     /// <summary>
-    /// Verze programu a registrační klíč. Klíč je v registru, jeho platnost potvrzuje online
-    /// služba (příkaz check); bez potvrzení jde o neregistrovanou verzi.
+    /// Version and registration key. The key is in the registry; the online service confirms it
+    /// (check command). Unconfirmed, the program is unregistered.
     /// </summary>
     static class VersionChecker
     {
@@ -20,15 +20,15 @@ namespace HlasovaniSVJ
         private const string CHECK_URL = "check";
 
         /// <summary>
-        /// Počet vlastníků, do kterého jsou profi funkce dostupné i bez registrace.
+        /// Up to this many owners, the profi functions work without registration.
         /// </summary>
         private const int FREE_LIMIT = 20;
 
         static bool pro = false;
 
         /// <summary>
-        /// Ověří uložený klíč u služby a vrátí její zprávu. Chybí-li klíč, služba neodpoví nebo
-        /// nastane chyba, program není registrován.
+        /// Checks the stored key with the service, returns its message. With no key, no answer
+        /// or an error, the program is unregistered.
         /// </summary>
         public static string Check()
         {
@@ -79,7 +79,7 @@ namespace HlasovaniSVJ
         }
 
         /// <summary>
-        /// Profi funkce jsou volné do 20 vlastníků, nad tento počet jen s platnou registrací.
+        /// Profi functions are free up to 20 owners, above that only when registered.
         /// </summary>
         public static bool CanUserProFunctionsMessageBox()
         {

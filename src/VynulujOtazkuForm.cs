@@ -6,7 +6,7 @@ using HlasovaniSVJ.Core;
 namespace HlasovaniSVJ
 {
     /// <summary>
-    /// Výběr otázek, jejichž hlasy se vynulují.
+    /// Picks questions whose votes are reset.
     /// </summary>
     partial class VynulujOtazkuForm : Form
     {

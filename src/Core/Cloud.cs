@@ -13,7 +13,7 @@ namespace HlasovaniSVJ.Core
     /// </summary>
     class Cloud
     {
-        // Adresa služby; proměnná prostředí HLASOVANI_CLOUD_URL ji může přesměrovat jinam.
+        // Service address; the HLASOVANI_CLOUD_URL environment variable can redirect it.
         internal static readonly string BASE_URL = Environment.GetEnvironmentVariable("HLASOVANI_CLOUD_URL") ?? "https://www.hlasovani-cloud.example/service/hlas/?cmd=";
         private const string SAVE_URL = "save";
         private const string LIST_URL = "list";

@@ -7,7 +7,7 @@ namespace HlasovaniSVJ.Katastr
         public List<Vlastnik> Vlastnici { get; private set; }
         public List<Jednotka> Jednotky { get; private set; }
         /// <summary>
-        /// True, když byly staženy jednotky; jinak obsahuje jen vlastníky budovy.
+        /// True if units were downloaded; else only the building's owners.
         /// </summary>
         public bool ProvedenoDleJednotek { get; set; }
         public bool SeskupitJednotky { get; set; }

@@ -3,7 +3,7 @@ using System;
 namespace HlasovaniSVJ.Katastr
 {
     /// <summary>
-    /// Vlastník, jak je uveden na listu vlastnictví budovy nebo jednotky.
+    /// An owner as listed on the ownership sheet of a building or unit.
     /// </summary>
     public class Vlastnik
     {

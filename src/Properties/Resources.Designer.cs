@@ -4,7 +4,7 @@ namespace HlasovaniSVJ.Properties
     using System.Resources;
 
     /// <summary>
-    /// Obrázky nabídek z Resources.resx.
+    /// Menu images from Resources.resx.
     /// </summary>
     internal class Resources
     {

@@ -8,7 +8,7 @@ namespace HlasovaniSVJ.Tests
 {
     public class BarcodeTests
     {
-        // Kódy s kontrolní číslicí, jak je tisknou karty: 003 → 0031, 012 → 0123, 007 → 0079,
+        // Codes with check digit as the cards print them: 003 → 0031, 012 → 0123, 007 → 0079,
         // 001 → 0017, 020 → 0208.
         static MainForm Okno(string handler)
         {
@@ -22,7 +22,7 @@ namespace HlasovaniSVJ.Tests
         }
 
         /// <summary>
-        /// Kód napsaný do pole a Enter, jak je píše čtečka jako klávesnice.
+        /// Types a code and Enter into the box, as a keyboard reader does.
         /// </summary>
         static string Nacti(Control panel, string pole, string kod, bool kontrolniCislice = true)
         {
@@ -46,7 +46,7 @@ namespace HlasovaniSVJ.Tests
             {
                 var panel = Ui.Panel<UcastBarcodePanel>(form);
                 Assert.Equal("[0031] Dvořáková", Nacti(panel, "tbKod", "0031"));
-                // Čtečka s českou klávesnicí píše "é+ěš" místo "0123".
+                // A Czech-keyboard reader types "é+ěš" for "0123".
                 Assert.Equal("[0123] Svobodová", Nacti(panel, "tbKod", "é+ěš"));
                 Assert.Equal("Chybná kontrolní číslice", Nacti(panel, "tbKod", "0209"));
                 Assert.Equal("[0550] Vlastník 55 nenalezen", Nacti(panel, "tbKod", "0550"));
@@ -107,7 +107,7 @@ namespace HlasovaniSVJ.Tests
             try
             {
                 Ui.Vlastnici((3, "Dvořáková", "1", false));
-                // "A" je ladicí hlášení SerialBarCodeReader před otevřením portu.
+                // "A": SerialBarCodeReader's debug message before the port opens.
                 var texty = Ui.Spust(() => Ui.Klik(form, "účastToolStripMenuItem1_Click"),
                     Ui.Odpoved(DialogResult.OK), Ui.Odpoved(DialogResult.OK));
                 Assert.Contains("/neexistujici/port se nepodařilo připojit", texty[1]);
@@ -143,8 +143,8 @@ namespace HlasovaniSVJ.Tests
         [Theory]
         [InlineData("0031", true)]
         [InlineData("0123", true)]
-        [InlineData("0550", true)]   // kontrolní číslice 0
-        [InlineData("123", true)]    // 12 bez úvodní nuly
+        [InlineData("0550", true)]   // check digit 0
+        [InlineData("123", true)]    // 12, no leading 0
         [InlineData("0124", false)]
         [InlineData("0", false)]
         [InlineData("0x31", false)]

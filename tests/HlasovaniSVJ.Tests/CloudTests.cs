@@ -8,7 +8,7 @@ using Xunit;
 namespace HlasovaniSVJ.Tests
 {
     /// <summary>
-    /// Webové úložiště (J4) a import z katastru (J7) proti stubs/server.py, který spouští run.sh.
+    /// Web storage and the cadastre import against stubs/server.py, which run.sh starts.
     /// </summary>
     public class CloudTests
     {
@@ -86,7 +86,7 @@ namespace HlasovaniSVJ.Tests
                 }, Ui.Odpoved(DialogResult.OK));
                 Assert.Equal("Chyba: Schůze č. 987654 ve webovém úložišti není.", texty[1]);
 
-                // Služba, která neodpovídá: uložení i seznam ohlásí chybu.
+                // A dead service: save and list both report an error.
                 adresa.SetValue(null, "http://127.0.0.1:9/service/hlas/?cmd=");
                 texty = Ui.Spust(() => Ui.Klik(form, "miCloudSave_Click"), f =>
                 {

@@ -56,7 +56,7 @@ namespace HlasovaniSVJ.Tests
                 Assert.Empty(Data.Vlastnici);
                 Assert.Equal("Rozpočet", Assert.Single(Data.Otazky).Text);
 
-                // Storno ve volbě vzoru nechá schůzi, jak je.
+                // Storno in the template dialog: no change.
                 Ui.Spust(() => Ui.Klik(form, "novýPodleVzoruToolStripMenuItem_Click"), Soubor(cesta), Ui.Odpoved(DialogResult.Cancel));
                 Assert.Empty(Data.Vlastnici);
                 Assert.Single(Data.Otazky);
@@ -75,7 +75,7 @@ namespace HlasovaniSVJ.Tests
             try
             {
                 Settings.TouchMode = false;
-                // Storno nezapíše nic.
+                // Storno sets nothing.
                 Ui.Spust(() => Ui.Klik(form, "miNastavení_Click"), f =>
                 {
                     Ui.Najdi<CheckBox>(f, "cbDotykovyRezim").Checked = true;
@@ -100,7 +100,7 @@ namespace HlasovaniSVJ.Tests
                 Assert.True(Settings.TouchMode);
                 Assert.Equal("/dev/ttyS7", Settings.Port);
 
-                // Prázdný port znamená žádnou čtečku.
+                // A blank port means no reader.
                 Ui.Spust(() => Ui.Klik(form, "miNastavení_Click"), f =>
                 {
                     Ui.Najdi<ComboBox>(f, "cbPort").Text = " ";

@@ -14,8 +14,8 @@ using Xunit;
 namespace HlasovaniSVJ.Tests
 {
     /// <summary>
-    /// Sestavy (J12) through MainForm's menu handlers, read from the prepared pages of the report
-    /// the handler shows; the protocol (J13) through the pages Tisk draws.
+    /// The Sestavy reports, through MainForm's menu handlers, read from the prepared pages the
+    /// handler shows; the printed protocol through the pages Tisk draws.
     /// </summary>
     public class ReportsTests
     {
