@@ -92,6 +92,7 @@ namespace HlasovaniSVJ
             if (vlastnik != null)
             {
                 Otazka.Odpovedi[vlastnik] = Odpoved;
+                Data.dirty = true;
                 vysledek += " – " + Otazka.OdpovediText[(int)Odpoved];
             }
             lbResult.Text = vysledek;

@@ -84,6 +84,7 @@ namespace HlasovaniSVJ
                 set
                 {
                     this.otazka.Odpovedi[vlastnik] = (Odpoved)Array.IndexOf(Otazka.OdpovediText, value);
+                    Data.dirty = true;
                 }
             }
 
@@ -101,6 +102,7 @@ namespace HlasovaniSVJ
                 set
                 {
                     this.otazka.Odpovedi[vlastnik] = value;
+                    Data.dirty = true;
                 }
             }
         }
@@ -355,11 +357,11 @@ namespace HlasovaniSVJ
             {
                 case Keys.Add: 
                 case Keys.F1:
-                    firstVisible = dataGridView1.FirstDisplayedCell.RowIndex;
+                    firstVisible = dataGridView1.FirstDisplayedScrollingRowIndex;
                     current = dataGridView1.CurrentCellAddress.Y;
                     vlastnik.Odpoved = Odpoved.Pro;
                     Find();
-                    dataGridView1.FirstDisplayedCell = dataGridView1.Rows[firstVisible].Cells[0];
+                    dataGridView1.FirstDisplayedScrollingRowIndex = firstVisible;
                     dataGridView1.CurrentCell = dataGridView1.Rows[current].Cells[0];
                     // The key is suppressed so that it does not also reach the combo cell as
                     // input.
@@ -367,42 +369,42 @@ namespace HlasovaniSVJ
                     break;
                 case Keys.Subtract:
                 case Keys.F2:
-                    firstVisible = dataGridView1.FirstDisplayedCell.RowIndex;
+                    firstVisible = dataGridView1.FirstDisplayedScrollingRowIndex;
                     current = dataGridView1.CurrentCellAddress.Y;
                     vlastnik.Odpoved = Odpoved.Proti; 
                     Find();
-                    dataGridView1.FirstDisplayedCell = dataGridView1.Rows[firstVisible].Cells[0];
+                    dataGridView1.FirstDisplayedScrollingRowIndex = firstVisible;
                     dataGridView1.CurrentCell = dataGridView1.Rows[current].Cells[0];
                     e.SuppressKeyPress = true;
                     
                     break;
                 case Keys.Multiply:
                 case Keys.F3:
-                    firstVisible = dataGridView1.FirstDisplayedCell.RowIndex;
+                    firstVisible = dataGridView1.FirstDisplayedScrollingRowIndex;
                     current = dataGridView1.CurrentCellAddress.Y;
                     vlastnik.Odpoved = Odpoved.ZdrzelSe;
                     Find();
-                    dataGridView1.FirstDisplayedCell = dataGridView1.Rows[firstVisible].Cells[0];
+                    dataGridView1.FirstDisplayedScrollingRowIndex = firstVisible;
                     dataGridView1.CurrentCell = dataGridView1.Rows[current].Cells[0];
                     e.SuppressKeyPress = true;
                     break;
                 case Keys.Divide:
                 case Keys.F4:
-                    firstVisible = dataGridView1.FirstDisplayedCell.RowIndex;
+                    firstVisible = dataGridView1.FirstDisplayedScrollingRowIndex;
                     current = dataGridView1.CurrentCellAddress.Y;
                     vlastnik.Odpoved = Odpoved.Nepritomen;
                     Find();
-                    dataGridView1.FirstDisplayedCell = dataGridView1.Rows[firstVisible].Cells[0];
+                    dataGridView1.FirstDisplayedScrollingRowIndex = firstVisible;
                     dataGridView1.CurrentCell = dataGridView1.Rows[current].Cells[0];
                     e.SuppressKeyPress = true;
                     break;
                 case Keys.Delete:
                 case Keys.F5:
-                    firstVisible = dataGridView1.FirstDisplayedCell.RowIndex;
+                    firstVisible = dataGridView1.FirstDisplayedScrollingRowIndex;
                     current = dataGridView1.CurrentCellAddress.Y;
                     vlastnik.Odpoved = Odpoved.Neurceno;
                     Find();
-                    dataGridView1.FirstDisplayedCell = dataGridView1.Rows[firstVisible].Cells[0];
+                    dataGridView1.FirstDisplayedScrollingRowIndex = firstVisible;
                     dataGridView1.CurrentCell = dataGridView1.Rows[current].Cells[0];
                     e.SuppressKeyPress = true;
                     break;
@@ -425,7 +427,7 @@ namespace HlasovaniSVJ
                     // The font is kept between 8.25 and about 51 points. Each step changes the
                     // font by 1 point, the row height by 2 px and columns 0 and 2 by 3 px each.
                     if (this.dataGridView1.Font.Size <= 8.25f) break;
-                    firstVisible = dataGridView1.FirstDisplayedCell.RowIndex;
+                    firstVisible = dataGridView1.FirstDisplayedScrollingRowIndex;
                     current = dataGridView1.CurrentCellAddress.Y;
                     dataGridView1.Font = new Font(dataGridView1.Font.FontFamily, dataGridView1.Font.Size - 1);
                     dataGridView1.RowTemplate.Height = dataGridView1.RowTemplate.Height - 2;
@@ -435,12 +437,12 @@ namespace HlasovaniSVJ
                     // apply the new height.
                     Find();
                     e.SuppressKeyPress = true;
-                    dataGridView1.FirstDisplayedCell = dataGridView1.Rows[firstVisible].Cells[0];
+                    dataGridView1.FirstDisplayedScrollingRowIndex = firstVisible;
                     dataGridView1.CurrentCell = dataGridView1.Rows[current].Cells[0];
                     break;
                 case Keys.F12:
                     if (this.dataGridView1.Font.Size > 50f) break;
-                    firstVisible = dataGridView1.FirstDisplayedCell.RowIndex;
+                    firstVisible = dataGridView1.FirstDisplayedScrollingRowIndex;
                     current = dataGridView1.CurrentCellAddress.Y;
                     dataGridView1.Font = new Font(dataGridView1.Font.FontFamily, dataGridView1.Font.Size + 1);
                     dataGridView1.RowTemplate.Height = dataGridView1.RowTemplate.Height + 2;
@@ -448,7 +450,7 @@ namespace HlasovaniSVJ
                     dataGridView1.Columns[2].Width += 3;
                     Find();
                     e.SuppressKeyPress = true;
-                    dataGridView1.FirstDisplayedCell = dataGridView1.Rows[firstVisible].Cells[0];
+                    dataGridView1.FirstDisplayedScrollingRowIndex = firstVisible;
                     dataGridView1.CurrentCell = dataGridView1.Rows[current].Cells[0];
                     break;
             }
@@ -633,6 +635,7 @@ namespace HlasovaniSVJ
                             // by the filter can be recorded too. All bound rows are then reset so
                             // they repaint.
                             otazka.Odpovedi[vlastnik] = odpoved;
+                            Data.dirty = true;
                             found = true;
                             for (Int32 i = 0; i < bindingList.Count; i++)
                                 bindingList.ResetItem(i);

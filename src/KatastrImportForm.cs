@@ -51,6 +51,11 @@ namespace HlasovaniSVJ
             }
             Data.Vlastnici.Clear();
             Data.Vlastnici.AddRange(vlastnici);
+            // The removed owners' answers go with them, as the owner list's delete does.
+            foreach (var otazka in Data.Otazky)
+            {
+                otazka.Odpovedi.Clear();
+            }
             DialogResult = DialogResult.OK;
         }
 

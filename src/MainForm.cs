@@ -14,7 +14,8 @@ namespace HlasovaniSVJ
     public partial class MainForm : Form, IMainForm
     {
         /// <summary>
-        /// Target of plain Save. Null until SaveAs, OpenFile or a template load sets it.
+        /// Target of plain Save. Null until SaveAs or OpenFile sets it; New, a template load and a
+        /// web-storage open clear it.
         /// </summary>
         private string fileName;
         private string[] args;
@@ -46,6 +47,7 @@ namespace HlasovaniSVJ
             // Panels are closed before the data is cleared, so no open panel works on cleared
             // data.
             Data.Clear();
+            fileName = null;
             
             ZobrazOSchuzi();
 
@@ -68,6 +70,8 @@ namespace HlasovaniSVJ
             }
 
             toolStripContainer.ContentPanel.Controls.Clear();
+            // Under Mono a removed control keeps the keyboard, so the form takes it back.
+            Focus();
         }
 
         /// <summary>
@@ -192,6 +196,9 @@ namespace HlasovaniSVJ
         {
             try
             {
+                // Closed before the load, so a grid cell still in edit is not committed into the
+                // loaded data.
+                ClosePanels();
                 using (var reader = new XmlTextReader(fileNameToOpen))
                 {
                     // DTDs are skipped and no resolver is set, so reading the file never fetches
@@ -205,8 +212,6 @@ namespace HlasovaniSVJ
                 }
                 // Assigned only after Load returns, so a failed open keeps the previous file name.
                 fileName = fileNameToOpen;
-
-                ClosePanels();
                 
                 ZobrazOSchuzi();
                 SetStatusText("");
@@ -336,6 +341,7 @@ namespace HlasovaniSVJ
 
                     try
                     {
+                        ClosePanels();
                         using (var reader = new XmlTextReader(dialog.FileName))
                         {
                             reader.DtdProcessing = DtdProcessing.Ignore;
@@ -344,10 +350,8 @@ namespace HlasovaniSVJ
                             // from the chosen file.
                             Data.Load(reader, templateForm.VlastniciSvj, templateForm.OtazkySvj, false);
                         }
-                        // Later saves go to the file the template was read from.
-                        fileName = dialog.FileName;
-
-                        ClosePanels();
+                        // A meeting made from a template is new: the first save asks for a file.
+                        fileName = null;
                     }
                     catch
                     {
@@ -937,6 +941,7 @@ namespace HlasovaniSVJ
                         otazka.Odpovedi.Add(v, v.Ucast ? Odpoved.Pro : Odpoved.ZdrzelSe);
                     }
                 }
+                Data.dirty = true;
             }
         }
 
@@ -1021,6 +1026,7 @@ namespace HlasovaniSVJ
                         // Panels are closed before loading and rebuilt afterwards, so no panel
                         // shows data from before the load.
                         Cloud.Load(openForm.SelectedID);
+                        fileName = null;
                         ZobrazOSchuzi();
                     break;
                     case DialogResult.Abort:

@@ -72,6 +72,7 @@ namespace HlasovaniSVJ.Tests
                 var okna = Data.Otazky[1];
                 Ui.Najdi<ComboBox>(panel, "cbOtazka").SelectedItem = okna;
                 Ui.Najdi<RadioButton>(panel, "rbProti").Checked = true;
+                Data.dirty = false;
                 Nacti(panel, "tbKod", "0031");
                 Assert.Equal("[7] Černý – Proti", Nacti(panel, "tbKod", "7", false));
                 Assert.Equal("Chybná kontrolní číslice", Nacti(panel, "tbKod", "0018"));
@@ -79,6 +80,7 @@ namespace HlasovaniSVJ.Tests
                 Assert.Equal(Odpoved.Proti, okna.Odpovedi[V(3)]);
                 Assert.Equal(Odpoved.Proti, okna.Odpovedi[V(7)]);
                 Assert.Equal(2, okna.Odpovedi.Count);
+                Assert.True(Data.dirty);
                 Assert.Empty(Data.Otazky[0].Odpovedi);
                 var souhrn = Ui.Najdi<Label>(panel, "lbSouhrn");
                 Assert.Contains(string.Format("Proti: {0:0.0}%", 30m), souhrn.Text);
@@ -129,10 +131,12 @@ namespace HlasovaniSVJ.Tests
             {
                 var panel = Ui.Panel<HlasyPanel>(form);
                 Ui.Najdi<RadioButton>(panel, "rbProti").Checked = true;
+                Data.dirty = false;
                 Assert.Equal("[0123] Svobodová", Nacti(panel, "tbFastInput", "é+ěš"));
                 Assert.Equal("Chybná kontrolní číslice", Nacti(panel, "tbFastInput", "0124"));
                 Assert.Equal(Odpoved.Proti, Data.Otazky[0].Odpovedi[V(12)]);
                 Assert.Single(Data.Otazky[0].Odpovedi.Values, Odpoved.Proti);
+                Assert.True(Data.dirty);
             }
             finally
             {

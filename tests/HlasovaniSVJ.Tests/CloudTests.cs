@@ -40,6 +40,7 @@ namespace HlasovaniSVJ.Tests
                 Assert.Contains("Schůze byla uložena do webového úložiště.", texty[1]);
 
                 Ui.PrazdnaData();
+                Ui.NastavPole(form, "fileName", "jina-schuze.hlas");
                 Ui.Spust(() => Ui.Klik(form, "miCloudOpen_Click"), f =>
                 {
                     var radek = Ui.Najdi<ListView>(f, "lvSchuze").Items.Cast<ListViewItem>().Single(i => i.Text == "SVJ Webová 12");
@@ -48,6 +49,7 @@ namespace HlasovaniSVJ.Tests
                     VyberSchuzi("SVJ Webová 12", "Otevřít")(f);
                 });
                 Assert.Equal("SVJ Webová 12", Data.NazevSvj);
+                Assert.Null(Ui.Pole<string>(form, "fileName"));
                 Assert.Equal("15.3.2025", Data.Datum);
                 Assert.Equal(4321, Data.RandomCode);
                 Assert.Equal(new[] { "1 Novák Jan 1/2 True", "2 Svobodová Eva 1/3 False", "3 Dvořák Petr 1/6 True" },
@@ -150,7 +152,11 @@ namespace HlasovaniSVJ.Tests
         public void ImportPoJednotkachASeskupene()
         {
             Ui.PrazdnaData();
+            var otazka = Ui.Otazka("Rozpočet", TypOtazky.Potreba75Vsech);
+            otazka.Odpovedi[Ui.Vlastnici((1, "Starý", "1", true))[0]] = Odpoved.Pro;
             Import("554782", "490008", "101", true, false);
+            // The replaced owners' answers go with them.
+            Assert.Empty(otazka.Odpovedi);
             Assert.Equal("1 Novák Jan; Nováková Marie 3/10 | 2 Novák Jan; Nováková Marie 1/5 | 3 Svobodová Eva 1/4 | "
                 + "4 Dvořák Petr; Dvořáková Jana 1/4", Seznam());
             Assert.True(Soucet() == 1);

@@ -51,6 +51,8 @@ namespace HlasovaniSVJ.Tests
                 Ui.Spust(() => Ui.Klik(form, "novýPodleVzoruToolStripMenuItem_Click"), Soubor(cesta), Vzor(true, false));
                 Assert.Equal(new[] { "Novák", "Svoboda" }, Data.Vlastnici.Select(v => v.Jmeno));
                 Assert.Empty(Data.Otazky);
+                // A meeting made from a template is new: Uložit must not write over the template.
+                Assert.Null(Ui.Pole<string>(form, "fileName"));
 
                 Ui.Spust(() => Ui.Klik(form, "novýPodleVzoruToolStripMenuItem_Click"), Soubor(cesta), Vzor(false, true));
                 Assert.Empty(Data.Vlastnici);
@@ -132,6 +134,7 @@ namespace HlasovaniSVJ.Tests
                     o.Odpovedi[v[0]] = Odpoved.Proti;
                     o.Odpovedi[v[1]] = Odpoved.Proti;
                 }
+                Data.dirty = false;
 
                 Ui.Spust(() => Ui.Klik(form, "zrušeníHlasůToolStripMenuItem_Click"), f =>
                 {
@@ -140,6 +143,7 @@ namespace HlasovaniSVJ.Tests
                 });
                 Assert.Equal(new[] { Odpoved.Proti, Odpoved.Proti }, v.Select(x => o1.Odpovedi[x]).ToArray());
                 Assert.Equal(new[] { Odpoved.Pro, Odpoved.ZdrzelSe }, v.Select(x => o2.Odpovedi[x]).ToArray());
+                Assert.True(Data.dirty);
 
                 Ui.Spust(() => Ui.Klik(form, "vynulováníÚčastiToolStripMenuItem_Click"), Ui.Odpoved(DialogResult.No));
                 Assert.True(v[0].Ucast);

@@ -207,15 +207,13 @@ namespace HlasovaniSVJ.Tests
                 var panel = Panel<HlasyPanel>(form, "hlasyToolStripMenuItem_Click");
                 var grid = Ui.Najdi<DataGridView>(panel, "dataGridView1");
                 var cbOtazka = Ui.Najdi<ComboBox>(panel, "cbOtazka");
+                Data.dirty = false;
                 foreach (var otazka in Data.Otazky)
                 {
                     cbOtazka.SelectedItem = otazka;
                     // A and B vote Pro (F1), C Proti (F2).
                     foreach (var (radek, klavesa) in new[] { (0, Keys.F1), (1, Keys.F1), (2, Keys.F2) })
                     {
-                        // The keys read the first displayed row; Mono leaves it null until set
-                        // (.NET reports the top row of an unscrolled grid).
-                        grid.FirstDisplayedCell = grid.Rows[0].Cells[0];
                         grid.CurrentCell = grid.Rows[radek].Cells[0];
                         Ui.Volej(panel, "dataGridView1_KeyDown", grid, new KeyEventArgs(klavesa));
                     }
@@ -224,6 +222,7 @@ namespace HlasovaniSVJ.Tests
                     Assert.Equal(otazka.Typ == TypOtazky.Potreba75Vsech ? "Schváleno" : "Neschváleno", Ui.Najdi<Label>(panel, "lbVysledek").Text);
                 }
                 Assert.Equal(Odpoved.Proti, Data.Otazky[1].Odpovedi[Data.Vlastnici[2]]);
+                Assert.True(Data.dirty);
             }
             finally
             {

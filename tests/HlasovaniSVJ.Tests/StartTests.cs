@@ -48,6 +48,13 @@ namespace HlasovaniSVJ.Tests
                 Ui.NastavPole(form, "fileName", soubor);
                 Assert.True((bool)Ui.Volej(form, "Save"));
                 Assert.False(Data.dirty);
+
+                // Opened while the owner list has a cell in edit: the edit must not reach the new owners.
+                Data.Vlastnici[0].Cislo = 7;
+                Ui.Klik(form, "vlastníciToolStripMenuItem_Click");
+                Ui.Najdi<DataGridView>(form, "dataGridView1").BeginEdit(true);
+                Ui.Volej(form, "OpenFile", soubor);
+                Assert.Equal(1, Data.Vlastnici[0].Cislo);
             }
             finally
             {
@@ -106,11 +113,13 @@ namespace HlasovaniSVJ.Tests
             try
             {
                 Schuze();
+                Ui.NastavPole(form, "fileName", "schuze.hlas");
                 Ui.Spust(() => Ui.Klik(form, "novýToolStripMenuItem_Click"), Ui.Odpoved(DialogResult.Cancel));
                 Assert.Equal(2, Data.Vlastnici.Count);
                 Ui.Spust(() => Ui.Klik(form, "novýToolStripMenuItem_Click"), Ui.Odpoved(DialogResult.No));
                 Assert.Empty(Data.Vlastnici);
                 Assert.Equal("", Data.NazevSvj);
+                Assert.Null(Ui.Pole<string>(form, "fileName"));
                 Ui.Panel<OSchuziPanel>(form);
             }
             finally
