@@ -110,15 +110,15 @@ namespace HlasovaniSVJ
         private void HlasyPanel_Load(object sender, EventArgs e)
         {
             cbOtazka.Items.Clear();
-            // Only questions with text are listed. Setting SelectedItem raises
+            // Only questions with text are listed. Selecting the first listed one raises
             // SelectedIndexChanged, which builds the grid.
             foreach (var otazka in Data.Otazky)
             {
                 if (!String.IsNullOrEmpty(otazka.Text))
                     cbOtazka.Items.Add(otazka);
             }
-            if (Data.Otazky.Count > 0)
-                cbOtazka.SelectedItem = Data.Otazky[0];
+            if (cbOtazka.Items.Count > 0)
+                cbOtazka.SelectedIndex = 0;
         }
 
         private Otazka otazka;

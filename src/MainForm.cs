@@ -515,6 +515,8 @@ namespace HlasovaniSVJ
             {
                 if (poker.ShowDialog() != DialogResult.OK)
                 {
+                    ucFastReport.Dispose();
+                    sestavaStream.Dispose();
                     return;
                 }
                 pocetOtazek = poker.Pocet;
@@ -716,6 +718,8 @@ namespace HlasovaniSVJ
                 poker.Pocet = kolik;
                 if (poker.ShowDialog() != DialogResult.OK)
                 {
+                    ucFastReport.Dispose();
+                    sestavaStream.Dispose();
                     return;
                 }
                 kolik = poker.Pocet;
@@ -873,6 +877,8 @@ namespace HlasovaniSVJ
                 pokemon.Pocet = kolik;
                 if (pokemon.ShowDialog() != DialogResult.OK)
                 {
+                    ucFastReport.Dispose();
+                    sestavaStream.Dispose();
                     return;
                 }
                 kolik = pokemon.Pocet;
@@ -1022,6 +1028,11 @@ namespace HlasovaniSVJ
                 switch (dr)
                 {
                     case DialogResult.OK:
+                        // Unsaved changes are offered for saving first; Cancel keeps the meeting.
+                        if (!SaveQuestion())
+                        {
+                            break;
+                        }
                         ClosePanels();
                         // Panels are closed before loading and rebuilt afterwards, so no panel
                         // shows data from before the load.

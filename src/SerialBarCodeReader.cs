@@ -38,16 +38,20 @@ namespace HlasovaniSVJ
         #endregion
 
         /// <summary>
-        /// Runs on a worker thread. Bytes are kept in the buffer between calls, so a code split
-        /// across several events is joined before it is processed.
+        /// Runs on a worker thread, and two events may run at once, so the buffer is locked. Bytes
+        /// are kept in the buffer between calls, so a code split across several events is joined
+        /// before it is processed.
         /// </summary>
         private void port_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            while (port.BytesToRead > 0)
+            lock (buffer)
             {
-                buffer.Add((byte)port.ReadByte());
+                while (port.BytesToRead > 0)
+                {
+                    buffer.Add((byte)port.ReadByte());
+                }
+                ProcessBuffer();
             }
-            ProcessBuffer();
         }        
 
         private void ProcessBuffer()

@@ -125,9 +125,9 @@ namespace HlasovaniSVJ
             {
                 Core.Otazka ot = Core.Data.Otazky[currentOtText];
                 vertPos += 1;
-                // Page break is decided by the height of the number label before printing the
+                // Page break is decided by the height of the question text before printing the
                 // item.
-                if (vertPos + MeasureText(e.Graphics, string.Format("{0}.", currentOtText + 1), f, leftMargin, colWidth) > pageHeight - bottomMargin)
+                if (vertPos + MeasureText(e.Graphics, string.Format("{0}", ot.Text), f, leftMargin + colWidth, pageWidth - leftMargin - rightMargin - colWidth) > pageHeight - bottomMargin)
                 {
                     e.HasMorePages = true;
                     return;
@@ -163,9 +163,12 @@ namespace HlasovaniSVJ
 
         private static void PrintNadpis(Graphics g, ref float vertPos)
         {
-            g.DrawString(string.Format("Protokol o hlasování SVJ dne {0}", Core.Data.Datum), 
-                new Font("Arial Black", 16, GraphicsUnit.Point), Brushes.Black, 
-                new PointF(15, vertPos));
+            using (Font font = new Font("Arial Black", 16, GraphicsUnit.Point))
+            {
+                g.DrawString(string.Format("Protokol o hlasování SVJ dne {0}", Core.Data.Datum), 
+                    font, Brushes.Black, 
+                    new PointF(15, vertPos));
+            }
             vertPos += 8;
             g.FillRectangle(Brushes.Black, new RectangleF(15, vertPos, 180, 0.5f));
         }

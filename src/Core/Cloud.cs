@@ -192,6 +192,8 @@ namespace HlasovaniSVJ.Core
                         o.Odpovedi[vlastContainer[h.Value<int>("vlastnik")]] = (Odpoved)Enum.Parse(typeof(Odpoved), h.Value<string>("odpoved"));
                     }
                 }
+                // The setters above marked the data as changed; the loaded meeting has no edits.
+                Data.dirty = false;
                 return true;
             }
             catch

@@ -124,9 +124,9 @@ namespace HlasovaniSVJ.Katastr
                             , eventValidation, viewState));
                     }
                     SetObec(sessCooke, ref viewState, ref eventValidation, obec);
-                    // Repeating the search also appends this building's owners to
-                    // budovaRet.Vlastnici a second time. The unit list is replaced, but the owner
-                    // list only grows.
+                    // Repeating the search appends this building's owners to budovaRet.Vlastnici
+                    // again, so the list is emptied first. The unit list is replaced.
+                    budovaRet.Vlastnici.Clear();
                     jednotky = this.GetJednotky(sessCooke, viewState, eventValidation, castObce, budova, budovaRet.Vlastnici);
                     continue;
                 }
@@ -316,13 +316,14 @@ namespace HlasovaniSVJ.Katastr
                 request.Headers.Set(HttpRequestHeader.AcceptCharset, "windows-1250,utf-8;q=0.7,*;q=0.3");
                 request.Headers.Set(HttpRequestHeader.Cookie, "ASP.NET_SessionId=" + sessionCookies);
                 request.Method = "POST";
-                Stream postStream = request.GetRequestStream();
-                if (postStream == null)
+                using (Stream postStream = request.GetRequestStream())
                 {
-                    throw new Exception(string.Format("SetObec: stream is null"));
+                    if (postStream == null)
+                    {
+                        throw new Exception(string.Format("SetObec: stream is null"));
+                    }
+                    postStream.Write(postBytes, 0, postBytes.Length);
                 }
-                postStream.Write(postBytes, 0, postBytes.Length);
-                postStream.Close();
 
                 response = (HttpWebResponse)request.GetResponse();
                 if (response == null)
@@ -403,9 +404,10 @@ namespace HlasovaniSVJ.Katastr
                 request.Headers.Set(HttpRequestHeader.AcceptCharset, "windows-1250,utf-8;q=0.7,*;q=0.3");
                 request.Headers.Set(HttpRequestHeader.Cookie, "ASP.NET_SessionId=" + sessionCookies);
                 request.Method = "POST";
-                Stream postStream = request.GetRequestStream();
-                postStream.Write(postBytes, 0, postBytes.Length);
-                postStream.Close();
+                using (Stream postStream = request.GetRequestStream())
+                {
+                    postStream.Write(postBytes, 0, postBytes.Length);
+                }
 
                 response = (HttpWebResponse)request.GetResponse();
                 if (response == null)

@@ -59,6 +59,12 @@ namespace HlasovaniSVJ.Tests
                 Assert.Equal(TypOtazky.Potreba75Vsech, otazka.Typ);
                 Assert.Equal("Pro Neurceno Proti", string.Join(" ", Data.Vlastnici.Select(x => otazka.Odpovedi[x])));
 
+                // Unsaved edits: the open asks first, and Cancel keeps them.
+                Data.NazevSvj = "SVJ Rozepsané";
+                texty = Ui.Spust(() => Ui.Klik(form, "miCloudOpen_Click"), VyberSchuzi("SVJ Webová 12", "Otevřít"), Ui.Odpoved(DialogResult.Cancel));
+                Assert.Equal("Dotaz: Uložit?", texty[1]);
+                Assert.Equal("SVJ Rozepsané", Data.NazevSvj);
+
                 texty = Ui.Spust(() => Ui.Klik(form, "miCloudOpen_Click"), VyberSchuzi("SVJ Webová 12", "Smazat"));
                 Assert.Single(texty);
                 Ui.Spust(() => Ui.Klik(form, "miCloudOpen_Click"), f =>

@@ -272,6 +272,12 @@ namespace HlasovaniSVJ.Tests
                 Assert.Equal(2, nahled.Count);
                 // Preview and print run the same document: the second run starts again at the top.
                 Assert.Equal(nahled, StrankyProtokolu(tisk));
+
+                // A long question text that would start near the bottom goes whole to the next page.
+                Ui.PrazdnaData();
+                Ui.Vlastnici(Enumerable.Range(1, 40).Select(i => (i, "Vlastník " + i, "1", true)).ToArray());
+                Ui.Otazka(string.Join(" ", Enumerable.Repeat("Dlouhý text otázky, který se na jeden řádek nevejde.", 25)), TypOtazky.PotrebaViceNez50Pritomnych);
+                Assert.Equal(2, StrankyProtokolu(new Tisk()).Count);
             }
             finally
             {
