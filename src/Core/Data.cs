@@ -16,8 +16,8 @@ namespace HlasovaniSVJ.Core
         static int randomCode;
         static List<Otazka> otazky = new List<Otazka>();
         /// <summary>
-        /// Set by any change to meeting values or an owner, and reset only by Clear, Load and
-        /// Cloud.Load, so it marks unsaved edits.
+        /// Set by any change to meeting values or an owner, and reset by Clear, Load, Cloud.Load
+        /// and a save, so it marks unsaved edits.
         /// </summary>
         public static bool dirty = false;
         #endregion
