@@ -49,7 +49,7 @@ namespace HlasovaniSVJ
             this.formulářProZápisVýsledkůHlasováníToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.hlasovacíLístkyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.seznamOtázekToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.seznamVlastníkůToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.hlasovacíKartyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.sestavaVýsledkůHlasováníToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
@@ -59,14 +59,14 @@ namespace HlasovaniSVJ
             this.toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
             this.sestavaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.náhledToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.oProgramuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.nápovědaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.stručnáNápovědaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.manuálNaInternetuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.portálSVJToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
             this.objednatProfiVerziToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.oProgramuToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.oProgramuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.prezenčníListinaRozšířenáToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.prezenčníListinaToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
@@ -303,7 +303,7 @@ namespace HlasovaniSVJ
             this.formulářProZápisVýsledkůHlasováníToolStripMenuItem,
             this.hlasovacíLístkyToolStripMenuItem,
             this.seznamOtázekToolStripMenuItem,
-            this.toolStripMenuItem1,
+            this.seznamVlastníkůToolStripMenuItem,
             this.hlasovacíKartyToolStripMenuItem,
             this.sestavaVýsledkůHlasováníToolStripMenuItem,
             this.toolStripSeparator3,
@@ -347,12 +347,12 @@ namespace HlasovaniSVJ
             this.seznamOtázekToolStripMenuItem.Text = "Seznam otázek";
             this.seznamOtázekToolStripMenuItem.Click += new System.EventHandler(this.seznamOtázekToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem1
+            // seznamVlastníkůToolStripMenuItem
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(330, 22);
-            this.toolStripMenuItem1.Text = "Seznam vlastníků";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.seznamVlastníkůToolStripMenuItem.Name = "seznamVlastníkůToolStripMenuItem";
+            this.seznamVlastníkůToolStripMenuItem.Size = new System.Drawing.Size(330, 22);
+            this.seznamVlastníkůToolStripMenuItem.Text = "Seznam vlastníků";
+            this.seznamVlastníkůToolStripMenuItem.Click += new System.EventHandler(this.seznamVlastníkůToolStripMenuItem_Click);
             // 
             // hlasovacíKartyToolStripMenuItem
             // 
@@ -413,26 +413,26 @@ namespace HlasovaniSVJ
             this.náhledToolStripMenuItem.Text = "Protokol o hlasování - náhled";
             this.náhledToolStripMenuItem.Click += new System.EventHandler(this.náhledToolStripMenuItem_Click);
             // 
-            // oProgramuToolStripMenuItem
+            // nápovědaToolStripMenuItem
             // 
-            this.oProgramuToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.nápovědaToolStripMenuItem,
+            this.nápovědaToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.stručnáNápovědaToolStripMenuItem,
             this.manuálNaInternetuToolStripMenuItem,
             this.toolStripSeparator2,
             this.portálSVJToolStripMenuItem,
             this.toolStripSeparator5,
             this.objednatProfiVerziToolStripMenuItem,
-            this.oProgramuToolStripMenuItem1});
-            this.oProgramuToolStripMenuItem.Name = "oProgramuToolStripMenuItem";
-            this.oProgramuToolStripMenuItem.Size = new System.Drawing.Size(73, 20);
-            this.oProgramuToolStripMenuItem.Text = "Nápověda";
-            // 
-            // nápovědaToolStripMenuItem
-            // 
+            this.oProgramuToolStripMenuItem});
             this.nápovědaToolStripMenuItem.Name = "nápovědaToolStripMenuItem";
-            this.nápovědaToolStripMenuItem.Size = new System.Drawing.Size(225, 22);
-            this.nápovědaToolStripMenuItem.Text = "Stručná nápověda";
-            this.nápovědaToolStripMenuItem.Click += new System.EventHandler(this.nápovědaToolStripMenuItem_Click);
+            this.nápovědaToolStripMenuItem.Size = new System.Drawing.Size(73, 20);
+            this.nápovědaToolStripMenuItem.Text = "Nápověda";
+            // 
+            // stručnáNápovědaToolStripMenuItem
+            // 
+            this.stručnáNápovědaToolStripMenuItem.Name = "stručnáNápovědaToolStripMenuItem";
+            this.stručnáNápovědaToolStripMenuItem.Size = new System.Drawing.Size(225, 22);
+            this.stručnáNápovědaToolStripMenuItem.Text = "Stručná nápověda";
+            this.stručnáNápovědaToolStripMenuItem.Click += new System.EventHandler(this.stručnáNápovědaToolStripMenuItem_Click);
             // 
             // manuálNaInternetuToolStripMenuItem
             // 
@@ -466,13 +466,13 @@ namespace HlasovaniSVJ
             this.objednatProfiVerziToolStripMenuItem.Text = "Objednat profi verzi...";
             this.objednatProfiVerziToolStripMenuItem.Click += new System.EventHandler(this.objednatProfiVerziToolStripMenuItem_Click);
             // 
-            // oProgramuToolStripMenuItem1
+            // oProgramuToolStripMenuItem
             // 
-            this.oProgramuToolStripMenuItem1.Image = global::HlasovaniSVJ.Properties.Resources.o_programu;
-            this.oProgramuToolStripMenuItem1.Name = "oProgramuToolStripMenuItem1";
-            this.oProgramuToolStripMenuItem1.Size = new System.Drawing.Size(225, 22);
-            this.oProgramuToolStripMenuItem1.Text = "O programu/zadat reg. klíč...";
-            this.oProgramuToolStripMenuItem1.Click += new System.EventHandler(this.oProgramuToolStripMenuItem1_Click);
+            this.oProgramuToolStripMenuItem.Image = global::HlasovaniSVJ.Properties.Resources.o_programu;
+            this.oProgramuToolStripMenuItem.Name = "oProgramuToolStripMenuItem";
+            this.oProgramuToolStripMenuItem.Size = new System.Drawing.Size(225, 22);
+            this.oProgramuToolStripMenuItem.Text = "O programu/zadat reg. klíč...";
+            this.oProgramuToolStripMenuItem.Click += new System.EventHandler(this.oProgramuToolStripMenuItem_Click);
             // 
             // menuStrip1
             // 
@@ -485,7 +485,7 @@ namespace HlasovaniSVJ
             this.hlasyToolStripMenuItem,
             this.čteníČárovýchKódůToolStripMenuItem,
             this.výsledkyToolStripMenuItem,
-            this.oProgramuToolStripMenuItem});
+            this.nápovědaToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(734, 24);
@@ -568,11 +568,11 @@ namespace HlasovaniSVJ
         private System.Windows.Forms.ToolStripMenuItem hlasovacíKartyToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem sestavaVýsledkůHlasováníToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem hlasovacíLístkyProJednotlivéOtázkyToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem oProgramuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem nápovědaToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem stručnáNápovědaToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripMenuItem portálSVJToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem oProgramuToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem oProgramuToolStripMenuItem;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem hlasovacíKartičkyToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
@@ -580,7 +580,7 @@ namespace HlasovaniSVJ
         private System.Windows.Forms.ToolStripMenuItem zrušeníHlasůToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem vynulováníÚčastiToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem seznamVlastníkůToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem objednatProfiVerziToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem manuálNaInternetuToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;

@@ -186,9 +186,7 @@ namespace HlasovaniSVJ
                     return;
                 }
 
-                var newFileName = dialog.FileName;
-
-                OpenFile(newFileName);
+                OpenFile(dialog.FileName);
             }
         }
 
@@ -411,19 +409,19 @@ namespace HlasovaniSVJ
                 return;
             }
 
-            bool souhlasneJednotky = false;
+            bool spolecniVlastnici = false;
             foreach (Vlastnik vlastnik in Data.Vlastnici)
             {
                 if (vlastnik.Jmeno.Contains("; "))
                 {
-                    souhlasneJednotky = true;
+                    spolecniVlastnici = true;
                     break;
                 }
             }
 
-            IEnumerable<Vlastnik> Vlastnici = Data.Vlastnici;
+            IEnumerable<Vlastnik> vlastnici = Data.Vlastnici;
 
-            if (souhlasneJednotky)
+            if (spolecniVlastnici)
             {
                 string question = "Chcete rozdělit společné vlastníky jedné jednotky do více políček prezenční listiny?";
                 var dr = MessageBox.Show(question, "Chyba", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
@@ -454,7 +452,7 @@ namespace HlasovaniSVJ
                             newVlastnici.Add(v);
                         }
                     }
-                    Vlastnici = newVlastnici;
+                    vlastnici = newVlastnici;
                 }
             }
  
@@ -463,7 +461,7 @@ namespace HlasovaniSVJ
             Assembly parentAssembly = Assembly.GetExecutingAssembly();
             Stream sestavaStream = parentAssembly.GetManifestResourceStream(form);
             var ucFastReport = new UCFastReport(sestavaStream);
-            ucFastReport.AddDataSource("vlastnici", Vlastnici);
+            ucFastReport.AddDataSource("vlastnici", vlastnici);
             ucFastReport.AddDataSource("otazky", Data.Otazky);
             ucFastReport.AddParameter("subjectInfo", Data.NazevSvj);
             ucFastReport.AddParameter("datum", Data.Datum);
@@ -511,15 +509,15 @@ namespace HlasovaniSVJ
             var odpovedi = new List<object>();
             int pocetOtazek = 5;
 
-            using (var poker = new PocetOtazekForm())
+            using (var pocetForm = new PocetOtazekForm())
             {
-                if (poker.ShowDialog() != DialogResult.OK)
+                if (pocetForm.ShowDialog() != DialogResult.OK)
                 {
                     ucFastReport.Dispose();
                     sestavaStream.Dispose();
                     return;
                 }
-                pocetOtazek = poker.Pocet;
+                pocetOtazek = pocetForm.Pocet;
             }
 
             // The count is clamped to 1..1000 so the form has at least one question. At the top,
@@ -676,7 +674,7 @@ namespace HlasovaniSVJ
             toolStripContainer.ContentPanel.Controls.Add(ucFastReport);
         }
 
-        private void nápovědaToolStripMenuItem_Click(object sender, EventArgs e)
+        private void stručnáNápovědaToolStripMenuItem_Click(object sender, EventArgs e)
         {
             OpenHelp();
         }
@@ -713,16 +711,16 @@ namespace HlasovaniSVJ
             // 1..1000.
             int kolik = 14;
 
-            using (var poker = new PocetOtazekForm())
+            using (var pocetForm = new PocetOtazekForm())
             {
-                poker.Pocet = kolik;
-                if (poker.ShowDialog() != DialogResult.OK)
+                pocetForm.Pocet = kolik;
+                if (pocetForm.ShowDialog() != DialogResult.OK)
                 {
                     ucFastReport.Dispose();
                     sestavaStream.Dispose();
                     return;
                 }
-                kolik = poker.Pocet;
+                kolik = pocetForm.Pocet;
             }
 
             if (kolik < 1)
@@ -755,7 +753,7 @@ namespace HlasovaniSVJ
             toolStripContainer.ContentPanel.Controls.Add(ucFastReport);
         }
 
-        private void oProgramuToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void oProgramuToolStripMenuItem_Click(object sender, EventArgs e)
         {
             using (var aboutForm = new AboutForm())
             {
@@ -872,16 +870,16 @@ namespace HlasovaniSVJ
             // ballots above.
             int kolik = 7;
 
-            using (var pokemon = new PocetOtazekForm() )
+            using (var pocetForm = new PocetOtazekForm())
             {
-                pokemon.Pocet = kolik;
-                if (pokemon.ShowDialog() != DialogResult.OK)
+                pocetForm.Pocet = kolik;
+                if (pocetForm.ShowDialog() != DialogResult.OK)
                 {
                     ucFastReport.Dispose();
                     sestavaStream.Dispose();
                     return;
                 }
-                kolik = pokemon.Pocet;
+                kolik = pocetForm.Pocet;
             }
 
             if (kolik < 1)
@@ -928,17 +926,16 @@ namespace HlasovaniSVJ
                 return;
             }
 
-            using (var panel = new VynulujOtazkuForm())
+            using (var vynulujOtazkuForm = new VynulujOtazkuForm())
             {
-                if (panel.ShowDialog() != DialogResult.OK)
+                if (vynulujOtazkuForm.ShowDialog() != DialogResult.OK)
                 {
                     return;
                 }
 
                 ClosePanels();
 
-                var selectedOtazky = panel.SelectedOtazky;
-                foreach (var otazka in selectedOtazky)
+                foreach (var otazka in vynulujOtazkuForm.SelectedOtazky)
                 {
                     // Cleared first so every owner ends up with exactly one fresh entry.
                     otazka.Odpovedi.Clear();
@@ -973,7 +970,7 @@ namespace HlasovaniSVJ
             }
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void seznamVlastníkůToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (Data.Vlastnici.Count == 0)
             {

@@ -163,7 +163,7 @@ namespace HlasovaniSVJ.Tests
             try
             {
                 string odpoved = null, licence = null;
-                Ui.Spust(() => Ui.Klik(form, "oProgramuToolStripMenuItem1_Click"), f =>
+                Ui.Spust(() => Ui.Klik(form, "oProgramuToolStripMenuItem_Click"), f =>
                 {
                     Ui.Najdi<TextBox>(f, "tbKlic").Text = "ABCD-1234";
                     Ui.Stiskni(f, "Uložit a ověřit");

@@ -108,7 +108,7 @@ namespace HlasovaniSVJ.Tests
                 }
                 Assert.Contains("Zmocněnec", Text(form));
 
-                Ui.Klik(form, "toolStripMenuItem1_Click");
+                Ui.Klik(form, "seznamVlastníkůToolStripMenuItem_Click");
                 Assert.Equal(jedenRadek, Radky(Text(form)));
             }
             finally
@@ -197,7 +197,7 @@ namespace HlasovaniSVJ.Tests
             {
                 var pred = Ui.Obsah(form)[0];
                 foreach (var handler in new[] { "prezenčníListinaToolStripMenuItem_Click", "prezenčníListinaRozšířenáToolStripMenuItem_Click",
-                    "formulářProZápisVýsledkůHlasováníToolStripMenuItem_Click", "toolStripMenuItem1_Click", "hlasovacíKartyToolStripMenuItem_Click",
+                    "formulářProZápisVýsledkůHlasováníToolStripMenuItem_Click", "seznamVlastníkůToolStripMenuItem_Click", "hlasovacíKartyToolStripMenuItem_Click",
                     "sestavaVýsledkůHlasováníToolStripMenuItem_Click", "hlasovacíKartičkyToolStripMenuItem_Click",
                     "hlasovacíLístkyProJednotlivéOtázkyToolStripMenuItem_Click", "hlasovacíLístkyProJednotlivéOtázkyAOdpovědiToolStripMenuItem_Click" })
                 {
