@@ -63,7 +63,7 @@ namespace HlasovaniSVJ
             this.btVsichniProti = new System.Windows.Forms.Button();
             this.btVsichniZdrzelSe = new System.Windows.Forms.Button();
             this.label6 = new System.Windows.Forms.Label();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btDalsi = new System.Windows.Forms.Button();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.tbFastInput = new System.Windows.Forms.TextBox();
             this.cbKontrolniCislice = new System.Windows.Forms.CheckBox();
@@ -469,16 +469,16 @@ namespace HlasovaniSVJ
             this.label6.TabIndex = 9;
             this.label6.Text = "Nastav hromadně všem přítomným:";
             // 
-            // button1
+            // btDalsi
             // 
-            this.button1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.button1.Location = new System.Drawing.Point(387, 3);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(58, 21);
-            this.button1.TabIndex = 10;
-            this.button1.Text = "Další";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btDalsi.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btDalsi.Location = new System.Drawing.Point(387, 3);
+            this.btDalsi.Name = "btDalsi";
+            this.btDalsi.Size = new System.Drawing.Size(58, 21);
+            this.btDalsi.TabIndex = 10;
+            this.btDalsi.Text = "Další";
+            this.btDalsi.UseVisualStyleBackColor = true;
+            this.btDalsi.Click += new System.EventHandler(this.btDalsi_Click);
             // 
             // tbFastInput
             // 
@@ -600,7 +600,7 @@ namespace HlasovaniSVJ
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.tabControl1);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btDalsi);
             this.Controls.Add(this.label6);
             this.Controls.Add(this.btVsichniZdrzelSe);
             this.Controls.Add(this.btVsichniProti);
@@ -660,7 +660,7 @@ namespace HlasovaniSVJ
         private System.Windows.Forms.Button btVsichniProti;
         private System.Windows.Forms.Button btVsichniZdrzelSe;
         private System.Windows.Forms.Label label6;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btDalsi;
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.Label lbChybaVlastniku;
         private System.Windows.Forms.CheckBox cbKontrolniCislice;

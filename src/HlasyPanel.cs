@@ -178,29 +178,29 @@ namespace HlasovaniSVJ
             this.btVsichniProti.Visible = panel1.Visible;
             this.btVsichniZdrzelSe.Visible = panel1.Visible;
 
-            Zlomek pro = 0, proti = 0, zdrzeli = 0, nepritomen = 0, neurceny = 0, soucet;
+            Zlomek pro = 0, proti = 0, zdrzeli = 0, nepritomen = 0, neurceny = 0, podil;
 
             // Sums ownership shares, not heads. The Zlomek fractions keep the sums exact, so
             // comparisons such as pro == 1 are not hit by rounding.
             foreach (var polozka in vsechnyPolozky)
             {
-                soucet = polozka.Vlastnik.Podil;
+                podil = polozka.Vlastnik.Podil;
                 switch (polozka.Odpoved)
                 {
                     case Odpoved.Nepritomen:
-                        nepritomen += soucet;
+                        nepritomen += podil;
                         break;
                     case Odpoved.Neurceno:
-                        neurceny += soucet;
+                        neurceny += podil;
                         break;
                     case Odpoved.Pro:
-                        pro += soucet;
+                        pro += podil;
                         break;
                     case Odpoved.Proti:
-                        proti += soucet;
+                        proti += podil;
                         break;
                     case Odpoved.ZdrzelSe:
-                        zdrzeli += soucet;
+                        zdrzeli += podil;
                         break;
                 }
             }
@@ -259,7 +259,7 @@ namespace HlasovaniSVJ
             switch (otazka.Typ)
             {
                 case TypOtazky.Potreba100Vsech:
-                    result = (pro == (1));
+                    result = (pro == 1);
                     lbPotrebaZeVsech.Text = "100%";
                     lbPotrebaZPritomnych.Text = "–    ";
                     break;
@@ -348,8 +348,8 @@ namespace HlasovaniSVJ
             // grid to a new list, which resets both. The filter text is unchanged, so the same row
             // indexes are valid afterwards.
             if (dataGridView1.CurrentRow == null) return;
-            var vlastnik = dataGridView1.CurrentRow.DataBoundItem as Polozka;
-            if (vlastnik == null) return;
+            var polozka = dataGridView1.CurrentRow.DataBoundItem as Polozka;
+            if (polozka == null) return;
 
             int firstVisible, current;
 
@@ -359,7 +359,7 @@ namespace HlasovaniSVJ
                 case Keys.F1:
                     firstVisible = dataGridView1.FirstDisplayedScrollingRowIndex;
                     current = dataGridView1.CurrentCellAddress.Y;
-                    vlastnik.Odpoved = Odpoved.Pro;
+                    polozka.Odpoved = Odpoved.Pro;
                     Find();
                     dataGridView1.FirstDisplayedScrollingRowIndex = firstVisible;
                     dataGridView1.CurrentCell = dataGridView1.Rows[current].Cells[0];
@@ -371,7 +371,7 @@ namespace HlasovaniSVJ
                 case Keys.F2:
                     firstVisible = dataGridView1.FirstDisplayedScrollingRowIndex;
                     current = dataGridView1.CurrentCellAddress.Y;
-                    vlastnik.Odpoved = Odpoved.Proti; 
+                    polozka.Odpoved = Odpoved.Proti; 
                     Find();
                     dataGridView1.FirstDisplayedScrollingRowIndex = firstVisible;
                     dataGridView1.CurrentCell = dataGridView1.Rows[current].Cells[0];
@@ -382,7 +382,7 @@ namespace HlasovaniSVJ
                 case Keys.F3:
                     firstVisible = dataGridView1.FirstDisplayedScrollingRowIndex;
                     current = dataGridView1.CurrentCellAddress.Y;
-                    vlastnik.Odpoved = Odpoved.ZdrzelSe;
+                    polozka.Odpoved = Odpoved.ZdrzelSe;
                     Find();
                     dataGridView1.FirstDisplayedScrollingRowIndex = firstVisible;
                     dataGridView1.CurrentCell = dataGridView1.Rows[current].Cells[0];
@@ -392,7 +392,7 @@ namespace HlasovaniSVJ
                 case Keys.F4:
                     firstVisible = dataGridView1.FirstDisplayedScrollingRowIndex;
                     current = dataGridView1.CurrentCellAddress.Y;
-                    vlastnik.Odpoved = Odpoved.Nepritomen;
+                    polozka.Odpoved = Odpoved.Nepritomen;
                     Find();
                     dataGridView1.FirstDisplayedScrollingRowIndex = firstVisible;
                     dataGridView1.CurrentCell = dataGridView1.Rows[current].Cells[0];
@@ -402,7 +402,7 @@ namespace HlasovaniSVJ
                 case Keys.F5:
                     firstVisible = dataGridView1.FirstDisplayedScrollingRowIndex;
                     current = dataGridView1.CurrentCellAddress.Y;
-                    vlastnik.Odpoved = Odpoved.Neurceno;
+                    polozka.Odpoved = Odpoved.Neurceno;
                     Find();
                     dataGridView1.FirstDisplayedScrollingRowIndex = firstVisible;
                     dataGridView1.CurrentCell = dataGridView1.Rows[current].Cells[0];
@@ -458,9 +458,9 @@ namespace HlasovaniSVJ
 
         private void dataGridView1_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            var vlastnik = dataGridView1.Rows[e.RowIndex].DataBoundItem as Polozka;
+            var polozka = dataGridView1.Rows[e.RowIndex].DataBoundItem as Polozka;
 
-            switch (vlastnik.Odpoved)
+            switch (polozka.Odpoved)
             {
                 case Odpoved.Pro:
                     e.CellStyle.BackColor = Color.LightGreen;
@@ -540,7 +540,7 @@ namespace HlasovaniSVJ
         /// Moves to the next question. With nothing selected it picks the first; on the last
         /// question it does nothing.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btDalsi_Click(object sender, EventArgs e)
         {
             this.otazka = (Otazka)cbOtazka.SelectedItem;
             if (this.otazka == null && cbOtazka.Items.Count > 0)
@@ -649,12 +649,14 @@ namespace HlasovaniSVJ
                     {
                         SoundManager.PlayError();
                         this.lbResult.Text = String.Format("[{0}] Vlastník {1} nenalezen", s, cislo);
-                    }                }
+                    }
+                }
                 else
                 {
                     SoundManager.PlayError();
                     this.lbResult.Text = String.Format("[{0}] Neplatný tvar", s);
-                }            }
+                }
+            }
         }
 
         private void Find()
