@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using System.Xml.Serialization;
 
 namespace HlasovaniSVJ.Core
 {
@@ -67,12 +66,12 @@ namespace HlasovaniSVJ.Core
               int vid = int.Parse(reader.GetAttribute("vlastnik").Substring(1));
               // Several owners can share one number. Every one of them gets the answer, and a
               // different answer for the same owner throws below.
-              List<Vlastnik> alias = vlastnici.FindAll(v => v.Cislo == vid);
+              List<Vlastnik> vlastniciSCislem = vlastnici.FindAll(v => v.Cislo == vid);
               Odpoved odp = (Odpoved)Enum.Parse(typeof(Odpoved), reader.GetAttribute("odpoved"));
-              foreach (Vlastnik alien in alias) {
-                if (!odpovedi.ContainsKey(alien)) {
-                  odpovedi.Add(alien, odp);
-                } else if (odpovedi[alien] != odp) {
+              foreach (Vlastnik vlastnik in vlastniciSCislem) {
+                if (!odpovedi.ContainsKey(vlastnik)) {
+                  odpovedi.Add(vlastnik, odp);
+                } else if (odpovedi[vlastnik] != odp) {
                   throw new Exception("Nejednoznačná data - více vlastníků má stejné označení.");
                 }
               }
@@ -131,7 +130,7 @@ namespace HlasovaniSVJ.Core
       foreach (Vlastnik v in Data.Vlastnici) {
         // An owner with no recorded answer is counted as undetermined. This is neither present nor
         // absent.
-        Odpoved odp = odpovedi.ContainsKey(v) ? (Odpoved)odpovedi[v] : Odpoved.Neurceno;
+        Odpoved odp = odpovedi.ContainsKey(v) ? odpovedi[v] : Odpoved.Neurceno;
         Zlomek podil = v.Podil;
         switch (odp) {
           case Odpoved.Nepritomen:
@@ -232,7 +231,7 @@ namespace HlasovaniSVJ.Core
         this.jmenovatel = 1;
         return;
       }
-      this.jmenovatel = long.Parse(c[ 1]);
+      this.jmenovatel = long.Parse(c[1]);
       long nsd = NSD(citatel, jmenovatel);
       this.citatel /= nsd;
       this.jmenovatel /= nsd;
@@ -348,12 +347,6 @@ namespace HlasovaniSVJ.Core
       return this.AsString;
     }
   }
-
-
-
-
-
-
 
   public class SouhrnOtazky
   {
