@@ -57,13 +57,13 @@ namespace HlasovaniSVJ.Katastr
             // jako bych mohl rovnou vyradit celou session, ale to si rozmyslim :)
             int retryCountStage1 = 10;
 
-            string sessCooke = GetSessionCookie();
+            string sessionCookie = GetSessionCookie();
             String eventValidation = "";
             String viewState = "";
             // The form's hidden __VIEWSTATE and __EVENTVALIDATION values must be read from the
             // building-search page before any POST. Each POST sends them back, and the page is
             // expected to return new ones.
-            GetViewState(sessCooke, out eventValidation, out viewState);
+            GetViewState(sessionCookie, out eventValidation, out viewState);
             if (viewState.Length < 10 || eventValidation.Length < 10)
             {
                 throw new Exception(string.Format("eventValidation={0}; viewState={1}"
@@ -72,9 +72,9 @@ namespace HlasovaniSVJ.Katastr
             // SetObec replaces viewState and eventValidation with the values from its response.
             // The building search that follows has to post those new values, not the ones read
             // first.
-            SetObec(sessCooke, ref viewState, ref eventValidation, obec);
+            SetObec(sessionCookie, ref viewState, ref eventValidation, obec);
             Budova budovaRet = new Budova();
-            List<JednotkaItem> jednotky = GetJednotky(sessCooke, viewState, eventValidation, castObce, budova, budovaRet.Vlastnici);
+            List<JednotkaItem> jednotky = GetJednotky(sessionCookie, viewState, eventValidation, castObce, budova, budovaRet.Vlastnici);
             // The owner count stands in as 9999 when no owners were parsed, so only the unit count
             // decides. With profiLimit 20, 35 owners and 12 units, Min is 12 and the units are
             // fetched. With 35 owners and 40 units, Min is 35 and only the owners are returned. If
@@ -99,7 +99,7 @@ namespace HlasovaniSVJ.Katastr
                         // is always null.
                         if (!jednotekPodleCisla.ContainsKey(item.Oznaceni))
                         {
-                            budovaRet.Jednotky.Add(this.GetJednotka(sessCooke, item));
+                            budovaRet.Jednotky.Add(this.GetJednotka(sessionCookie, item));
                             jednotekPodleCisla.Add(item.Oznaceni, null);
                             // The retry budget is reset after every unit that succeeds. This means
                             // 10 is the limit on consecutive failures, not on failures in total.
@@ -116,18 +116,18 @@ namespace HlasovaniSVJ.Katastr
                     // The retry rebuilds the whole form state in a new session: cookie, then view
                     // state, then municipality, then the unit list. The view state and event
                     // validation from the previous session are not reused.
-                    sessCooke = GetSessionCookie();
-                    GetViewState(sessCooke, out eventValidation, out viewState);
+                    sessionCookie = GetSessionCookie();
+                    GetViewState(sessionCookie, out eventValidation, out viewState);
                     if (viewState.Length < 10 || eventValidation.Length < 10)
                     {
                         throw new Exception(string.Format("eventValidation={0}; viewState={1}"
                             , eventValidation, viewState));
                     }
-                    SetObec(sessCooke, ref viewState, ref eventValidation, obec);
+                    SetObec(sessionCookie, ref viewState, ref eventValidation, obec);
                     // Repeating the search appends this building's owners to budovaRet.Vlastnici
                     // again, so the list is emptied first. The unit list is replaced.
                     budovaRet.Vlastnici.Clear();
-                    jednotky = this.GetJednotky(sessCooke, viewState, eventValidation, castObce, budova, budovaRet.Vlastnici);
+                    jednotky = this.GetJednotky(sessionCookie, viewState, eventValidation, castObce, budova, budovaRet.Vlastnici);
                     continue;
                 }
                 break;
@@ -234,10 +234,7 @@ namespace HlasovaniSVJ.Katastr
         {
             try
             {
-                byte[] encData_byte = new byte[data.Length];
-                encData_byte = System.Text.Encoding.UTF8.GetBytes(data);
-                string encodedData = Convert.ToBase64String(encData_byte);
-                return encodedData;
+                return Convert.ToBase64String(Encoding.UTF8.GetBytes(data));
             }
             catch (Exception e)
             {
@@ -377,7 +374,7 @@ namespace HlasovaniSVJ.Katastr
         }
 
         private List<JednotkaItem> GetJednotky(
-            string sessionCookies, string ws, string ev, int castObce, string budova, List<Vlastnik> vlastnici)
+            string sessionCookies, string viewState, string eventValidation, int castObce, string budova, List<Vlastnik> vlastnici)
         {
             HttpWebResponse response = null;
             try
@@ -388,7 +385,7 @@ namespace HlasovaniSVJ.Katastr
                 // event validation are encoded. listTypBudovy is always sent as 1.
                 string postString = string.Format(
                     "__LASTFOCUS=&__EVENTTARGET=&__EVENTARGUMENT=&__VIEWSTATE={0}&__EVENTVALIDATION={1}&ctl00%24bodyPlaceHolder%24listCastObce={2}&ctl00%24bodyPlaceHolder%24listTypBudovy=1&ctl00%24bodyPlaceHolder%24txtBudova={3}&ctl00%24bodyPlaceHolder%24btnVyhledat=Vyhledat"
-                    , HttpUtility.UrlEncode(ws), HttpUtility.UrlEncode(ev), castObce, budova);
+                    , HttpUtility.UrlEncode(viewState), HttpUtility.UrlEncode(eventValidation), castObce, budova);
 
                 byte[] postBytes = Encoding.UTF8.GetBytes(postString);
 
@@ -430,7 +427,7 @@ namespace HlasovaniSVJ.Katastr
                     }
 
                     // extrakce vlastniku
-                    this.ExctractVlastniky(source, vlastnici);
+                    this.ExtractVlastniky(source, vlastnici);
 
                     return jednotky;
                 }
@@ -467,7 +464,7 @@ namespace HlasovaniSVJ.Katastr
                 {
                     string source = reader.ReadToEnd();
 
-                    return this.ExctractJednotka(source);
+                    return this.ExtractJednotka(source);
                 }
             }
             finally
@@ -475,7 +472,7 @@ namespace HlasovaniSVJ.Katastr
                 if (response != null) response.Close();
             }
         }
-        private Jednotka ExctractJednotka(string page)
+        private Jednotka ExtractJednotka(string page)
         {
             Jednotka jednotka = new Jednotka();
             // The share of the common parts must appear as whole numbers "numerator/denominator".
@@ -544,7 +541,7 @@ namespace HlasovaniSVJ.Katastr
 
             return jednotka;
         }
-        private void ExctractVlastniky(string page, List<Vlastnik> vlastnici)
+        private void ExtractVlastniky(string page, List<Vlastnik> vlastnici)
         {
             int lastPos = 0;
             // Vlastnici se nedokazou serovnat, protoze jejich nazev se skada s [nazev + " " + jmeno]
