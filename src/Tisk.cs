@@ -47,7 +47,6 @@ namespace HlasovaniSVJ
                 ppd.Document = printDoc;
                 ppd.ShowDialog();
             }
-            return;
         }
 
         public void Tiskni()
@@ -61,7 +60,6 @@ namespace HlasovaniSVJ
                     printDoc.Print();
                 }
             }
-            return;
         }
 
         private void printDoc_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e)
@@ -87,8 +85,7 @@ namespace HlasovaniSVJ
             // set the unit of measurement for the Graphics to millimeters
             Graphics g = e.Graphics;
             g.PageUnit = GraphicsUnit.Millimeter;
-            // Uses leftMargin as the top start; it equals topMargin (15 mm) here.
-            float vertPos = leftMargin;
+            float vertPos = topMargin;
 
             // nadpisy
             PrintNadpis(g, ref vertPos);
@@ -179,7 +176,7 @@ namespace HlasovaniSVJ
             for (int vl = fromV; vl < toV; vl++)
             {
                 Core.Vlastnik v = Core.Data.Vlastnici[vl];
-                g.DrawString(v.Cislo.ToString(), f, Brushes.Black, new RectangleF(15, vertPos + textIndent, colWidth, lineHeight));
+                g.DrawString(v.Cislo.ToString(), f, Brushes.Black, new RectangleF(leftMargin, vertPos + textIndent, colWidth, lineHeight));
                 g.DrawString(v.Jmeno, f, Brushes.Black, new RectangleF(30, vertPos + textIndent, colWidthName, lineHeight));
                 for (int ot = fromO; ot < toO; ot++)
                 {
@@ -196,7 +193,7 @@ namespace HlasovaniSVJ
                     g.DrawString(s, f, Brushes.Black, new RectangleF(95 + (ot - fromO) * colWidth, vertPos + textIndent, colWidth, lineHeight), strfmt);
                     g.DrawLine(p, 95 + (ot - fromO) * colWidth, vertPos, 95 + (ot - fromO) * colWidth, vertPos + lineHeight);
                 }
-                g.DrawLine(p, 15, vertPos + lineHeight, 195, vertPos + lineHeight);
+                g.DrawLine(p, leftMargin, vertPos + lineHeight, 195, vertPos + lineHeight);
                 vertPos += lineHeight;
                 currentVl++;
                 // Checked after the row is drawn, so the last row may end a little past 277 mm.
@@ -209,13 +206,13 @@ namespace HlasovaniSVJ
         private void PrintTableHeader(Graphics g, ref float vertPos, int from, int to)
         {
 
-            g.DrawString("Číslo", f, Brushes.Black, new RectangleF(15, vertPos + textIndent, colWidthNumber, lineHeight));
+            g.DrawString("Číslo", f, Brushes.Black, new RectangleF(leftMargin, vertPos + textIndent, colWidthNumber, lineHeight));
             g.DrawString("Jméno", f, Brushes.Black, new RectangleF(30, vertPos + textIndent, colWidthName, lineHeight));
             for (int ot = from; ot < to; ot++)
             {
                 g.DrawString((ot + 1).ToString(), f, Brushes.Black, new RectangleF(95 + (ot - from) * colWidth, vertPos + textIndent, colWidth, lineHeight), strfmt);
             }
-            g.DrawLine(p, 15, vertPos + lineHeight, 195, vertPos + lineHeight);
+            g.DrawLine(p, leftMargin, vertPos + lineHeight, 195, vertPos + lineHeight);
             vertPos += lineHeight;
         }
     }
