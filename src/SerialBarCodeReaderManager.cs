@@ -63,9 +63,9 @@ namespace HlasovaniSVJ
         /// </summary>
         public void Disconnect()
         {
-            foreach (var port in readers)
+            foreach (var reader in readers)
             {
-                port.Dispose();
+                reader.Dispose();
             }
         }
 

@@ -36,10 +36,7 @@ namespace HlasovaniSVJ
         {
             get
             {
-                string it = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-                it = Path.Combine(it, "HlasovaniSVJ");
-                it = Path.Combine(it, "configuration.xml");
-                return it;
+                return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "HlasovaniSVJ", "configuration.xml");
             }
         }
 
@@ -89,7 +86,7 @@ namespace HlasovaniSVJ
             // failed save leaves the caller unaware and the old file, if any, in place.
             try
             {
-                System.IO.Directory.CreateDirectory(Path.GetDirectoryName(SettingFile));
+                Directory.CreateDirectory(Path.GetDirectoryName(SettingFile));
                 XmlTextWriter xn = new XmlTextWriter(SettingFile, null);
 
                 xn.WriteStartElement("Setting");
@@ -100,7 +97,7 @@ namespace HlasovaniSVJ
                     xn.WriteAttributeString("VlastnikBarCodeType", "Interleaved2of5");
                 // False is written by omitting the attribute, which Load reads as leaving touch
                 // mode as it is.
-                if (TouchMode == true)
+                if (TouchMode)
                     xn.WriteAttributeString("TouchMode", "True");
                 if (Port != null)
                     xn.WriteAttributeString("Port", port);

@@ -126,8 +126,7 @@ namespace HlasovaniSVJ.Core
             var resp = JArray.Parse(Encoding.UTF8.GetString(bresp));
             foreach(var item in resp)
             {
-                var temp = new CloudListItem(item.Value<int>("schuzeID"), item.Value<string>("nazevSVJ"), item.Value<string>("datumSchuze"), item.Value<DateTime>("datumUlozeni"));
-                list.Add(temp);
+                list.Add(new CloudListItem(item.Value<int>("schuzeID"), item.Value<string>("nazevSVJ"), item.Value<string>("datumSchuze"), item.Value<DateTime>("datumUlozeni")));
             }
             return list;
         }

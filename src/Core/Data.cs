@@ -109,14 +109,14 @@ namespace HlasovaniSVJ.Core
             dirty = false;
         }
 
-        //checks if plat has duplicate voter
+        //checks if data has duplicate owner numbers
         public static bool Check(out int cislo)
         {
-            Dictionary<int, Object> votes = new Dictionary<int, object>();
+            Dictionary<int, Object> cisla = new Dictionary<int, object>();
             foreach(var v in Vlastnici)
             {
-                if (!votes.ContainsKey(v.Cislo))
-                    votes.Add(v.Cislo, null);
+                if (!cisla.ContainsKey(v.Cislo))
+                    cisla.Add(v.Cislo, null);
                 else
                 {
                     cislo = v.Cislo;
